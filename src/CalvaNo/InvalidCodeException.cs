@@ -1,0 +1,10 @@
+using System;
+
+namespace CalvaNo
+{
+    public class InvalidCodeException : ApplicationException
+    {
+        public InvalidCodeException(string exceptionMessage) :
+            base(exceptionMessage) { }
+    }
+}
