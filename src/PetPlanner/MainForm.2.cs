@@ -4,7 +4,6 @@ using System.IO;
 using System.Management;
 using System.Windows.Forms;
 
-using C1.C1Preview;
 using Janus.Windows.CalendarCombo;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.Dock;

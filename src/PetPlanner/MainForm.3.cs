@@ -3,11 +3,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.Dock;
-using Janus.Windows.UI.Tab;
 using Janus.Windows.Ribbon;
 using Janus.Windows.Schedule;
 using Janus.Windows.TimeLine;
 using Janus.Windows.ExplorerBar;
+using ItemEventArgs = Janus.Windows.ExplorerBar.ItemEventArgs;
 
 namespace PetPlanner
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using PetPlanner.Globals;
-using PetPlanner.Classes;
 using Application = PetPlanner.Globals.Application;
 
 namespace PetPlanner
@@ -489,6 +488,10 @@ namespace PetPlanner
 
 					case "Settings":
 						ShowSettingsForm();
+						break;
+
+					case "CompanyData":
+						new CompanyDataForm().ShowDialog();
 						break;
 
 					#endregion Settings

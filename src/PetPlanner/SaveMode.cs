@@ -1,7 +1,6 @@
 #region Using Directives
 using System.Windows.Forms;
 using PetPlanner.Forms;
-using PetPlanner.Forms.Reports.General;
 using Janus.Windows.GridEX;
 #endregion Using Directives
 

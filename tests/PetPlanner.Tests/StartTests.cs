@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using CalvaNo;
+using Janus.Windows.GridEX;
+using Xunit;
+
+namespace PetPlanner.Tests
+{
+    public class StartTests
+    {
+        /// <summary>Runs a licence check and puts the machine's licence data file back as it was.</summary>
+        private static bool CheckLicenseRestoringDataFile(Action beforeSecondCheck = null)
+        {
+            Assert.True(Program.CheckLicense());
+            byte[] saved = File.ReadAllBytes(Licenser.DataFilePath);
+            try
+            {
+                if (beforeSecondCheck == null) return true;
+                beforeSecondCheck();
+                return Program.CheckLicense();
+            }
+            finally
+            {
+                File.WriteAllBytes(Licenser.DataFilePath, saved);
+            }
+        }
+
+        [Fact]
+        public void StartOnTrialShowsEveryTableAndOpensOnToday()
+        {
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            TestDatabase.Execute(
+                "INSERT INTO Contacts (FullName, Phone) VALUES ('Start Contact', '210');" +
+                "INSERT INTO Animals (ContactID, AnimalName) VALUES (last_insert_rowid(), 'Start Animal');" +
+                "INSERT INTO Rooms (RoomNumber, RoomName) VALUES (901, 'Start Room');" +
+                "INSERT INTO Reservations (AnimalID, RoomID, StartDate, EndDate, Amount, Vat, TotalAmount, Payed) VALUES ((SELECT AnimalID FROM Animals WHERE AnimalName='Start Animal'), last_insert_rowid(), '" + today + " 00:00:00', '" + today + " 23:59:59', 10, 0.24, 12.4, 0);" +
+                "INSERT INTO Disposals (AnimalID, Date, DisposalType, Amount, Vat, TotalAmount, Payed) VALUES ((SELECT AnimalID FROM Animals WHERE AnimalName='Start Animal'), '" + today + " 09:00:00', 'Burial', 50, 0.24, 62, 0);" +
+                "INSERT INTO Drivers (DriverFullName) VALUES ('Start Driver');" +
+                "INSERT INTO Tasks (AnimalID, DriverID, StartDate, EndDate, TaskType, Amount, Vat, TotalAmount, Payed) VALUES ((SELECT AnimalID FROM Animals WHERE AnimalName='Start Animal'), last_insert_rowid(), '" + today + " 10:00:00', '" + today + " 10:30:00', 'Appointment', 0, 0.24, 0, 0);");
+            Ui.Run(() =>
+            {
+                Assert.True(CheckLicenseRestoringDataFile());
+                using (MainForm form = FormParts.ShowMainForm())
+                {
+                    Assert.Equal(LicenseStatus.Trial, Licenser.Status);
+                    Assert.False(FormParts.Get<Janus.Windows.UI.Dock.UIPanel>(form, "introPanel").Closed);
+                    Assert.True(FormParts.Get<GridEX>(form, "contactsGrid").RecordCount >= 1);
+                    Assert.Contains(Data.DataSet.Reservations, r => r.ContactFullName == "Start Contact");
+                    Assert.Contains(FormParts.Get<GridEX>(form, "arrivalsGrid").GetDataRows(), r => (string)r.Cells["AnimalName"].Value == "Start Animal");
+                    Assert.Contains(FormParts.Get<GridEX>(form, "todayDisposalsGrid").GetDataRows(), r => (string)r.Cells["AnimalName"].Value == "Start Animal");
+                    Assert.Contains(FormParts.Get<GridEX>(form, "todayTasksGrid").GetDataRows(), r => (string)r.Cells["AnimalName"].Value == "Start Animal");
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void ExpiredLicenceShowsMessageAndRefusesToStart()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Reset();
+                bool started = CheckLicenseRestoringDataFile(() =>
+                    DataReadWrite.WriteData(Licenser.DataFilePath, DateTime.Now.AddDays(-31).Ticks + ";30;300;" + Licenser.SerialNumber.Replace("-", "")));
+                Assert.False(started);
+                Assert.Equal(LicenseStatus.Expired, Licenser.Status);
+                Assert.Contains(Properties.Resources.LicenseExpiredMessage, Ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void NavigationOpensEachSectionWithItsCommands()
+        {
+            Ui.Run(() =>
+            {
+                using (MainForm form = FormParts.ShowMainForm())
+                {
+                    FormParts.Navigate(form, "contactsNavigationPanel");
+                    Assert.True(FormParts.Get<Janus.Windows.UI.Dock.UIPanelGroup>(form, "contactsPanel").Visible);
+                    Assert.True(FormParts.Get<Janus.Windows.Ribbon.RibbonGroup>(form, "filtersRibbonGroup").Visible);
+                    string records = FormParts.Get<Janus.Windows.Ribbon.StatusBarPanel>(form, "infoCommand").Text;
+                    Assert.EndsWith(Properties.Resources.RecordsText.ToLower(), records);
+
+                    FormParts.Navigate(form, "tasksNavigationPanel");
+                    Assert.True(FormParts.Get<Janus.Windows.UI.Dock.UIPanelGroup>(form, "tasksPanel").Visible);
+                    Assert.False(FormParts.Get<Janus.Windows.UI.Dock.UIPanelGroup>(form, "contactsPanel").Visible);
+                    Assert.True(FormParts.Get<Janus.Windows.Ribbon.ButtonCommand>(form, "scheduleReportCommand").Visible);
+                    Assert.False(FormParts.Get<Janus.Windows.Ribbon.RibbonGroup>(form, "filtersRibbonGroup").Visible);
+                    Assert.Equal("", FormParts.Get<Janus.Windows.Ribbon.StatusBarPanel>(form, "infoCommand").Text);
+
+                    FormParts.Navigate(form, "reservationsNavigationPanel");
+                    Assert.True(FormParts.Get<Janus.Windows.Ribbon.RibbonTab>(form, "reservationsTimeLineRibbonTab").Selected);
+                    form.Close();
+                }
+            });
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PetPlanner.Tests
+{
+    /// <summary>
+    /// Runs every test body on one long-lived UI thread, so the forms of all tests share one
+    /// message queue, and answers the modal dialogs that the program's handlers open.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        private static readonly Thread thread;
+
+        /// <summary>Answers given to the next dialogs, in order; a dialog with no answer left is cancelled.</summary>
+        public static readonly Queue<Func<Form, DialogResult>> Answers = new Queue<Func<Form, DialogResult>>();
+        /// <summary>Texts of the message boxes shown since the last Reset.</summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        static Ui()
+        {
+            TestDatabase.Create();
+            thread = new Thread(() => { foreach (Action action in queue.GetConsumingEnumerable()) action(); });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception failure = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                queue.Add(() =>
+                {
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    timer.Tick += (s, e) => AnswerModal();
+                    timer.Start();
+                    try { body(); }
+                    catch (Exception ex) { failure = ex; }
+                    finally { timer.Dispose(); Answers.Clear(); done.Set(); }
+                });
+                done.Wait();
+            }
+            if (failure != null) throw new Exception(failure.Message, failure);
+        }
+
+        public static void Reset()
+        {
+            Answers.Clear();
+            Messages.Clear();
+        }
+
+        /// <summary>Lets shown (modeless) forms process their pending messages.</summary>
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        private static void AnswerModal()
+        {
+            Form modal = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            if (modal == null) return;
+            if (modal.GetType().Name == "MessageBoxForm")
+            {
+                FieldInfo text = modal.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                Messages.Add(text == null ? modal.Text : (string)text.GetValue(modal));
+            }
+            modal.DialogResult = Answers.Count > 0 ? Answers.Dequeue()(modal) : DialogResult.Cancel;
+        }
+    }
+
+    /// <summary>
+    /// A fresh database made from the program's schema in a folder of its own, pointed at by the
+    /// DatabaseFilePath.txt beside the program, as the build does for the program's folder.
+    /// </summary>
+    public static class TestDatabase
+    {
+        public static string Folder { get; private set; }
+
+        public static void Create()
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "PetPlannerTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Folder);
+            Make(Folder);
+            File.WriteAllText(PetPlanner.Globals.Application.DataPath + "DatabaseFilePath.txt", Folder);
+        }
+
+        public static void Make(string folder)
+        {
+            string schema = File.ReadAllText(PetPlanner.Globals.Application.DataPath + "PetPlanner.sql");
+            using (var connection = new SqliteConnection("Data Source=" + folder + "PetPlanner.mdb"))
+            {
+                connection.Open();
+                using (var command = new SqliteCommand(schema, connection)) command.ExecuteNonQuery();
+            }
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (var connection = new SqliteConnection("Data Source=" + Folder + "PetPlanner.mdb"))
+            {
+                connection.Open();
+                using (var command = new SqliteCommand(sql, connection)) return command.ExecuteScalar();
+            }
+        }
+
+        public static void Execute(string sql)
+        {
+            Scalar(sql);
+        }
+    }
+}
+
+namespace PetPlanner.Tests
+{
+    /// <summary>Reaches the main window's controls as the designer names them.</summary>
+    public static class FormParts
+    {
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Presses a ribbon or context-menu command of the main window by its field name.</summary>
+        public static void Press(MainForm form, string commandField)
+        {
+            Get<Janus.Windows.Ribbon.ButtonCommand>(form, commandField).PerformClick();
+            Ui.Pump();
+        }
+
+        /// <summary>Opens a section of the navigation pane by its panel's field name.</summary>
+        public static void Navigate(MainForm form, string navigationPanelField)
+        {
+            Get<Janus.Windows.UI.Dock.UIPanel>(form, navigationPanelField).Activate();
+            Ui.Pump();
+        }
+
+        /// <summary>Starts the main window as Program does after the licence check, on the test database.</summary>
+        public static MainForm ShowMainForm()
+        {
+            var form = new MainForm();
+            form.Show();
+            Ui.Pump();
+            return form;
+        }
+    }
+}
