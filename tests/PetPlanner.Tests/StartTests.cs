@@ -45,10 +45,10 @@ namespace PetPlanner.Tests
                     Assert.Equal(LicenseStatus.Trial, Licenser.Status);
                     Assert.False(FormParts.Get<Janus.Windows.UI.Dock.UIPanel>(form, "introPanel").Closed);
                     Assert.True(FormParts.Get<GridEX>(form, "contactsGrid").RecordCount >= 1);
-                    Assert.Contains(Data.DataSet.Reservations, r => r.ContactFullName == "Start Contact");
-                    Assert.Contains(FormParts.Get<GridEX>(form, "arrivalsGrid").GetDataRows(), r => (string)r.Cells["AnimalName"].Value == "Start Animal");
-                    Assert.Contains(FormParts.Get<GridEX>(form, "todayDisposalsGrid").GetDataRows(), r => (string)r.Cells["AnimalName"].Value == "Start Animal");
-                    Assert.Contains(FormParts.Get<GridEX>(form, "todayTasksGrid").GetDataRows(), r => (string)r.Cells["AnimalName"].Value == "Start Animal");
+                    Assert.Contains("Start Contact", FormParts.Shown(form, "reservationsGrid", "ContactFullName"));
+                    Assert.Contains("Start Animal", FormParts.Shown(form, "arrivalsGrid", "AnimalName"));
+                    Assert.Contains("Start Animal", FormParts.Shown(form, "todayDisposalsGrid", "AnimalName"));
+                    Assert.Contains("Start Animal", FormParts.Shown(form, "todayTasksGrid", "AnimalName"));
                     form.Close();
                 }
             });

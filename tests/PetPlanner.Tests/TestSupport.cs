@@ -29,7 +29,7 @@ namespace PetPlanner.Tests
 
         static Ui()
         {
-            TestDatabase.Create();
+            TestDatabase.Folder.ToString();
             thread = new Thread(() => { foreach (Action action in queue.GetConsumingEnumerable()) action(); });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -88,7 +88,7 @@ namespace PetPlanner.Tests
     {
         public static string Folder { get; private set; }
 
-        public static void Create()
+        static TestDatabase()
         {
             Folder = Path.Combine(Path.GetTempPath(), "PetPlannerTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(Folder);
@@ -130,6 +130,12 @@ namespace PetPlanner.Tests
         public static T Get<T>(object form, string field)
         {
             return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>The values of a column in the rows a grid of the main window shows.</summary>
+        public static List<object> Shown(object form, string gridField, string column)
+        {
+            return Get<Janus.Windows.GridEX.GridEX>(form, gridField).GetDataRows().Select(r => ((System.Data.DataRowView)r.DataRow)[column]).ToList();
         }
 
         /// <summary>Presses a ribbon or context-menu command of the main window by its field name.</summary>

@@ -224,7 +224,11 @@ namespace Janus.Windows.GridEX
         void Source_Changed(object sender, EventArgs e) { ApplyLayout(); }
 
         /// <summary>While a filter is shown, changes of the source's own filter or sort are followed.</summary>
-        void Source_ListChanged(object sender, ListChangedEventArgs e) { if (filterView != null) ApplyFilter(); }
+        void Source_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (filterView != null) ApplyFilter();
+            ScheduleRowCountCheck();
+        }
 
         void Watch(object source, bool watch)
         {
@@ -538,8 +542,6 @@ namespace Janus.Windows.GridEX
             g.DataError += Grid_DataError;
             g.DataBindingComplete += (s, e) => { if (g == rootGrid) { CheckRowCount(); ShowChildRows(false); } };
             g.CurrentCellChanged += (s, e) => { if (g == rootGrid) { ShowChildRows(false); SyncSourcePosition(); } };
-            g.RowsAdded += (s, e) => { if (g == rootGrid) ScheduleRowCountCheck(); };
-            g.RowsRemoved += (s, e) => { if (g == rootGrid) ScheduleRowCountCheck(); };
             return g;
         }
 

@@ -33,25 +33,25 @@ namespace Janus.Windows.GridEX.Export
             {
                 w.WriteStartDocument();
                 w.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
-                w.WriteStartElement("Workbook", SpreadsheetNs);
+                w.WriteStartElement("", "Workbook", SpreadsheetNs);
                 w.WriteAttributeString("xmlns", "ss", null, SpreadsheetNs);
-                w.WriteStartElement("Styles", SpreadsheetNs);
-                w.WriteStartElement("Style", SpreadsheetNs);
-                w.WriteAttributeString("ID", SpreadsheetNs, "Header");
-                w.WriteStartElement("Font", SpreadsheetNs);
-                w.WriteAttributeString("Bold", SpreadsheetNs, "1");
+                w.WriteStartElement("", "Styles", SpreadsheetNs);
+                w.WriteStartElement("", "Style", SpreadsheetNs);
+                w.WriteAttributeString("ss", "ID", SpreadsheetNs, "Header");
+                w.WriteStartElement("", "Font", SpreadsheetNs);
+                w.WriteAttributeString("ss", "Bold", SpreadsheetNs, "1");
                 w.WriteEndElement();
                 w.WriteEndElement();
                 w.WriteEndElement();
-                w.WriteStartElement("Worksheet", SpreadsheetNs);
-                w.WriteAttributeString("Name", SpreadsheetNs, SheetName(GridEX.RootTable == null ? null : GridEX.RootTable.Caption));
-                w.WriteStartElement("Table", SpreadsheetNs);
-                w.WriteStartElement("Row", SpreadsheetNs);
+                w.WriteStartElement("", "Worksheet", SpreadsheetNs);
+                w.WriteAttributeString("ss", "Name", SpreadsheetNs, SheetName(GridEX.RootTable == null ? null : GridEX.RootTable.Caption));
+                w.WriteStartElement("", "Table", SpreadsheetNs);
+                w.WriteStartElement("", "Row", SpreadsheetNs);
                 foreach (DataGridViewColumn c in columns) WriteCell(w, "String", c.HeaderText, "Header");
                 w.WriteEndElement();
                 foreach (DataGridViewRow row in GridEX.ShownRows(grid))
                 {
-                    w.WriteStartElement("Row", SpreadsheetNs);
+                    w.WriteStartElement("", "Row", SpreadsheetNs);
                     foreach (DataGridViewColumn c in columns) WriteValue(w, row.Cells[c.Index].Value);
                     w.WriteEndElement();
                 }
@@ -61,9 +61,9 @@ namespace Janus.Windows.GridEX.Export
 
         static void WriteValue(XmlWriter w, object value)
         {
-            if (value == null || value is DBNull) { w.WriteElementString("Cell", SpreadsheetNs, ""); return; }
+            if (value == null || value is DBNull) { w.WriteElementString("", "Cell", SpreadsheetNs, ""); return; }
             if (value is DateTime) WriteCell(w, "String", ((DateTime)value).ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture), null);
-            else if (value is bool) WriteCell(w, "Boolean", (bool)value ? "1" : "0", null);
+            else if (value is bool) WriteCell(w, "String", (bool)value ? "Ναι" : "Όχι", null);
             else if (value is int || value is long || value is short || value is byte || value is decimal || value is double || value is float)
                 WriteCell(w, "Number", Convert.ToString(value, CultureInfo.InvariantCulture), null);
             else WriteCell(w, "String", Convert.ToString(value), null);
@@ -71,10 +71,10 @@ namespace Janus.Windows.GridEX.Export
 
         static void WriteCell(XmlWriter w, string type, string text, string style)
         {
-            w.WriteStartElement("Cell", SpreadsheetNs);
-            if (style != null) w.WriteAttributeString("StyleID", SpreadsheetNs, style);
-            w.WriteStartElement("Data", SpreadsheetNs);
-            w.WriteAttributeString("Type", SpreadsheetNs, type);
+            w.WriteStartElement("", "Cell", SpreadsheetNs);
+            if (style != null) w.WriteAttributeString("ss", "StyleID", SpreadsheetNs, style);
+            w.WriteStartElement("", "Data", SpreadsheetNs);
+            w.WriteAttributeString("ss", "Type", SpreadsheetNs, type);
             w.WriteString(text);
             w.WriteEndElement();
             w.WriteEndElement();

@@ -1,0 +1,88 @@
+using System;
+using Xunit;
+
+namespace PetPlanner.Tests
+{
+    /// <summary>The rules of the data layer that the jobs rest on, run on the test database.</summary>
+    public class DataRulesTests
+    {
+        [Fact]
+        public void ContactExistenceMatchesTheExactFullName()
+        {
+            TestDatabase.Execute("INSERT INTO Contacts (FullName) VALUES ('Rules O''Brien');");
+            Ui.Run(() =>
+            {
+                Assert.True(Data.Contacts.CheckContactExistence("Rules O'Brien"));
+                Assert.False(Data.Contacts.CheckContactExistence("Rules O'Brie"));
+                Assert.False(Data.Contacts.CheckContactExistence(null));
+            });
+        }
+
+        [Fact]
+        public void ReservationOverlapIsRefusedAndTouchingBoundsCountAsOverlap()
+        {
+            DateTime day = new DateTime(2031, 3, 10);
+            TestDatabase.Execute("INSERT INTO Rooms (RoomNumber, RoomName) VALUES (801, 'Rules Room');" +
+                "INSERT INTO Reservations (RoomID, StartDate, EndDate, Amount, Vat, TotalAmount, Payed) VALUES (last_insert_rowid(), '2031-03-10 00:00:00', '2031-03-12 23:59:59', 0, 0, 0, 0);");
+            int roomID = Convert.ToInt32(TestDatabase.Scalar("SELECT RoomID FROM Rooms WHERE RoomNumber=801"));
+            Ui.Run(() =>
+            {
+                Data.GetAllData();
+                // Inside, enclosing the start, and the next whole days.
+                Assert.False(Data.Reservations.IsReservationUniqueOnTimeAndRoom(0, day.AddDays(1), day.AddDays(1).AddHours(23), roomID));
+                Assert.False(Data.Reservations.IsReservationUniqueOnTimeAndRoom(0, day.AddDays(-2), day.AddDays(1), roomID));
+                Assert.True(Data.Reservations.IsReservationUniqueOnTimeAndRoom(0, day.AddDays(3), day.AddDays(5).AddSeconds(-1), roomID));
+                // A stay starting the second the other one ends touches it.
+                Assert.False(Data.Reservations.IsReservationUniqueOnTimeAndRoom(0, day.AddDays(3).AddSeconds(-1), day.AddDays(5), roomID));
+                // Another room, or the reservation itself, is no overlap.
+                Assert.True(Data.Reservations.IsReservationUniqueOnTimeAndRoom(0, day, day.AddDays(1), roomID + 1000));
+                int ownID = Convert.ToInt32(TestDatabase.Scalar("SELECT ReservationID FROM Reservations WHERE RoomID=" + roomID));
+                Assert.True(Data.Reservations.IsReservationUniqueOnTimeAndRoom(ownID, day, day.AddDays(1), roomID));
+            });
+        }
+
+        [Fact]
+        public void RoomChecksFindDuplicatesAndReservations()
+        {
+            TestDatabase.Execute("INSERT INTO Rooms (RoomNumber, RoomName) VALUES (701, 'Rules Blue');" +
+                "INSERT INTO Rooms (RoomNumber, RoomName) VALUES (702, '');");
+            int blueID = Convert.ToInt32(TestDatabase.Scalar("SELECT RoomID FROM Rooms WHERE RoomNumber=701"));
+            Ui.Run(() =>
+            {
+                Assert.True(Data.Rooms.CheckRoomExistence(701, "Other", 0));
+                Assert.True(Data.Rooms.CheckRoomExistence(799, "Rules Blue", 0));
+                Assert.False(Data.Rooms.CheckRoomExistence(701, "Rules Blue", blueID));
+                // Rooms without names never collide by name.
+                Assert.False(Data.Rooms.CheckRoomExistence(798, "", 0));
+
+                Assert.False(Data.Rooms.HasRoomReservations(blueID));
+                TestDatabase.Execute("INSERT INTO Reservations (RoomID, StartDate, EndDate, Amount, Vat, TotalAmount, Payed) VALUES (" + blueID + ", '2031-01-01 00:00:00', '2031-01-01 23:59:59', 0, 0, 0, 0);");
+                Assert.True(Data.Rooms.HasRoomReservations(blueID));
+            });
+        }
+
+        [Fact]
+        public void SaveAllDataReadsNewIDsBackToParentAndChild()
+        {
+            Ui.Run(() =>
+            {
+                Data.GetAllData();
+                PetPlannerDataSet.ContactsRow contact = Data.DataSet.Contacts.NewContactsRow();
+                contact.FullName = "Rules Parent";
+                Data.DataSet.Contacts.AddContactsRow(contact);
+                PetPlannerDataSet.AnimalsRow animal = Data.DataSet.Animals.NewAnimalsRow();
+                animal.ContactID = contact.ContactID;
+                animal.AnimalName = "Rules Child";
+                Data.DataSet.Animals.AddAnimalsRow(animal);
+                Assert.True(contact.ContactID < 0);
+
+                Data.SaveAllData();
+
+                Assert.True(contact.ContactID > 0);
+                Assert.Equal(contact.ContactID, animal.ContactID);
+                Assert.Equal((long)contact.ContactID, TestDatabase.Scalar("SELECT ContactID FROM Animals WHERE AnimalID=" + animal.AnimalID));
+                Assert.Equal("Rules Parent", animal.ContactFullName);
+            });
+        }
+    }
+}
