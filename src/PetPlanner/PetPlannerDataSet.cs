@@ -237,12 +237,6 @@ namespace PetPlanner
                 AddColumn("Debt", typeof(decimal)); // computed
             }
             public DataColumn ContactIDColumn { get { return Columns["ContactID"]; } }
-            public DataColumn FullNameColumn { get { return Columns["FullName"]; } }
-            public DataColumn AddressColumn { get { return Columns["Address"]; } }
-            public DataColumn CityColumn { get { return Columns["City"]; } }
-            public DataColumn PhoneColumn { get { return Columns["Phone"]; } }
-            public DataColumn MobileColumn { get { return Columns["Mobile"]; } }
-            public DataColumn EmailColumn { get { return Columns["Email"]; } }
             public DataColumn NotesColumn { get { return Columns["Notes"]; } }
             public DataColumn DebtColumn { get { return Columns["Debt"]; } }
             public ContactsRow NewContactsRow() { return (ContactsRow)NewRow(); }
@@ -259,28 +253,14 @@ namespace PetPlanner
             internal ContactsRow(DataRowBuilder builder) : base(builder) { }
             public int ContactID { get { return Get<int>("ContactID"); } set { this["ContactID"] = value; } }
             public string FullName { get { return Get<string>("FullName"); } set { this["FullName"] = value; } }
-            public bool IsFullNameNull() { return IsNull("FullName"); }
-            public void SetFullNameNull() { this["FullName"] = DBNull.Value; }
             public string Address { get { return Get<string>("Address"); } set { this["Address"] = value; } }
-            public bool IsAddressNull() { return IsNull("Address"); }
-            public void SetAddressNull() { this["Address"] = DBNull.Value; }
             public string City { get { return Get<string>("City"); } set { this["City"] = value; } }
-            public bool IsCityNull() { return IsNull("City"); }
-            public void SetCityNull() { this["City"] = DBNull.Value; }
             public string Phone { get { return Get<string>("Phone"); } set { this["Phone"] = value; } }
-            public bool IsPhoneNull() { return IsNull("Phone"); }
-            public void SetPhoneNull() { this["Phone"] = DBNull.Value; }
             public string Mobile { get { return Get<string>("Mobile"); } set { this["Mobile"] = value; } }
-            public bool IsMobileNull() { return IsNull("Mobile"); }
-            public void SetMobileNull() { this["Mobile"] = DBNull.Value; }
             public string Email { get { return Get<string>("Email"); } set { this["Email"] = value; } }
-            public bool IsEmailNull() { return IsNull("Email"); }
-            public void SetEmailNull() { this["Email"] = DBNull.Value; }
             public string Notes { get { return Get<string>("Notes"); } set { this["Notes"] = value; } }
             public bool IsNotesNull() { return IsNull("Notes"); }
-            public void SetNotesNull() { this["Notes"] = DBNull.Value; }
             public decimal Debt { get { return Get<decimal>("Debt"); } }
-            public AnimalsRow[] GetAnimalsRows() { return Children<AnimalsRow>("ContactsAnimals"); }
         }
 
         /// <summary>The Animals table: the customers' animals.</summary>
@@ -329,42 +309,22 @@ namespace PetPlanner
             internal AnimalsRow(DataRowBuilder builder) : base(builder) { }
             public int AnimalID { get { return Get<int>("AnimalID"); } set { this["AnimalID"] = value; } }
             public int ContactID { get { return Get<int>("ContactID"); } set { this["ContactID"] = value; } }
-            public bool IsContactIDNull() { return IsNull("ContactID"); }
-            public void SetContactIDNull() { this["ContactID"] = DBNull.Value; }
             public string AnimalName { get { return Get<string>("AnimalName"); } set { this["AnimalName"] = value; } }
-            public bool IsAnimalNameNull() { return IsNull("AnimalName"); }
-            public void SetAnimalNameNull() { this["AnimalName"] = DBNull.Value; }
             public int AnimalTypeID { get { return Get<int>("AnimalTypeID"); } set { this["AnimalTypeID"] = value; } }
-            public bool IsAnimalTypeIDNull() { return IsNull("AnimalTypeID"); }
-            public void SetAnimalTypeIDNull() { this["AnimalTypeID"] = DBNull.Value; }
             public int BreedID { get { return Get<int>("BreedID"); } set { this["BreedID"] = value; } }
-            public bool IsBreedIDNull() { return IsNull("BreedID"); }
-            public void SetBreedIDNull() { this["BreedID"] = DBNull.Value; }
             public int VeterinarianID { get { return Get<int>("VeterinarianID"); } set { this["VeterinarianID"] = value; } }
-            public bool IsVeterinarianIDNull() { return IsNull("VeterinarianID"); }
-            public void SetVeterinarianIDNull() { this["VeterinarianID"] = DBNull.Value; }
             public string Color { get { return Get<string>("Color"); } set { this["Color"] = value; } }
-            public bool IsColorNull() { return IsNull("Color"); }
-            public void SetColorNull() { this["Color"] = DBNull.Value; }
             public string Notes { get { return Get<string>("Notes"); } set { this["Notes"] = value; } }
             public bool IsNotesNull() { return IsNull("Notes"); }
-            public void SetNotesNull() { this["Notes"] = DBNull.Value; }
             public string ContactFullName { get { return Get<string>("ContactFullName"); } }
-            public bool IsContactFullNameNull() { return IsNull("ContactFullName"); }
             public string TypeName { get { return Get<string>("TypeName"); } }
-            public bool IsTypeNameNull() { return IsNull("TypeName"); }
             public string BreedName { get { return Get<string>("BreedName"); } }
-            public bool IsBreedNameNull() { return IsNull("BreedName"); }
             public string VeterinarianFullName { get { return Get<string>("VeterinarianFullName"); } }
-            public bool IsVeterinarianFullNameNull() { return IsNull("VeterinarianFullName"); }
             public decimal Debt { get { return Get<decimal>("Debt"); } }
             public ContactsRow ContactsRow { get { return (ContactsRow)GetParentRow("ContactsAnimals"); } set { SetParentRow(value, Table.ParentRelations["ContactsAnimals"]); } }
             public AnimalTypesRow AnimalTypesRow { get { return (AnimalTypesRow)GetParentRow("AnimalTypesAnimals"); } set { SetParentRow(value, Table.ParentRelations["AnimalTypesAnimals"]); } }
             public BreedsRow BreedsRow { get { return (BreedsRow)GetParentRow("BreedsAnimals"); } set { SetParentRow(value, Table.ParentRelations["BreedsAnimals"]); } }
             public VeterinariansRow VeterinariansRow { get { return (VeterinariansRow)GetParentRow("VeterinariansAnimals"); } set { SetParentRow(value, Table.ParentRelations["VeterinariansAnimals"]); } }
-            public ReservationsRow[] GetReservationsRows() { return Children<ReservationsRow>("AnimalsReservations"); }
-            public DisposalsRow[] GetDisposalsRows() { return Children<DisposalsRow>("AnimalsDisposals"); }
-            public TasksRow[] GetTasksRows() { return Children<TasksRow>("AnimalsTasks"); }
         }
 
         /// <summary>The AnimalTypes table: kinds of animal.</summary>
@@ -391,10 +351,6 @@ namespace PetPlanner
             internal AnimalTypesRow(DataRowBuilder builder) : base(builder) { }
             public int AnimalTypeID { get { return Get<int>("AnimalTypeID"); } set { this["AnimalTypeID"] = value; } }
             public string TypeName { get { return Get<string>("TypeName"); } set { this["TypeName"] = value; } }
-            public bool IsTypeNameNull() { return IsNull("TypeName"); }
-            public void SetTypeNameNull() { this["TypeName"] = DBNull.Value; }
-            public BreedsRow[] GetBreedsRows() { return Children<BreedsRow>("AnimalTypesBreeds"); }
-            public AnimalsRow[] GetAnimalsRows() { return Children<AnimalsRow>("AnimalTypesAnimals"); }
         }
 
         /// <summary>The Breeds table: breeds of each kind.</summary>
@@ -423,13 +379,8 @@ namespace PetPlanner
             internal BreedsRow(DataRowBuilder builder) : base(builder) { }
             public int BreedID { get { return Get<int>("BreedID"); } set { this["BreedID"] = value; } }
             public int AnimalTypeID { get { return Get<int>("AnimalTypeID"); } set { this["AnimalTypeID"] = value; } }
-            public bool IsAnimalTypeIDNull() { return IsNull("AnimalTypeID"); }
-            public void SetAnimalTypeIDNull() { this["AnimalTypeID"] = DBNull.Value; }
             public string BreedName { get { return Get<string>("BreedName"); } set { this["BreedName"] = value; } }
-            public bool IsBreedNameNull() { return IsNull("BreedName"); }
-            public void SetBreedNameNull() { this["BreedName"] = DBNull.Value; }
             public AnimalTypesRow AnimalTypesRow { get { return (AnimalTypesRow)GetParentRow("AnimalTypesBreeds"); } set { SetParentRow(value, Table.ParentRelations["AnimalTypesBreeds"]); } }
-            public AnimalsRow[] GetAnimalsRows() { return Children<AnimalsRow>("BreedsAnimals"); }
         }
 
         /// <summary>The Veterinarians table: veterinarians.</summary>
@@ -446,11 +397,6 @@ namespace PetPlanner
                 AddColumn("Notes", typeof(string));
             }
             public DataColumn VeterinarianIDColumn { get { return Columns["VeterinarianID"]; } }
-            public DataColumn FullNameColumn { get { return Columns["FullName"]; } }
-            public DataColumn AddressColumn { get { return Columns["Address"]; } }
-            public DataColumn PhoneColumn { get { return Columns["Phone"]; } }
-            public DataColumn MobileColumn { get { return Columns["Mobile"]; } }
-            public DataColumn EmailColumn { get { return Columns["Email"]; } }
             public DataColumn NotesColumn { get { return Columns["Notes"]; } }
             public VeterinariansRow NewVeterinariansRow() { return (VeterinariansRow)NewRow(); }
             public void AddVeterinariansRow(VeterinariansRow row) { Rows.Add(row); }
@@ -466,24 +412,12 @@ namespace PetPlanner
             internal VeterinariansRow(DataRowBuilder builder) : base(builder) { }
             public int VeterinarianID { get { return Get<int>("VeterinarianID"); } set { this["VeterinarianID"] = value; } }
             public string FullName { get { return Get<string>("FullName"); } set { this["FullName"] = value; } }
-            public bool IsFullNameNull() { return IsNull("FullName"); }
-            public void SetFullNameNull() { this["FullName"] = DBNull.Value; }
             public string Address { get { return Get<string>("Address"); } set { this["Address"] = value; } }
-            public bool IsAddressNull() { return IsNull("Address"); }
-            public void SetAddressNull() { this["Address"] = DBNull.Value; }
             public string Phone { get { return Get<string>("Phone"); } set { this["Phone"] = value; } }
-            public bool IsPhoneNull() { return IsNull("Phone"); }
-            public void SetPhoneNull() { this["Phone"] = DBNull.Value; }
             public string Mobile { get { return Get<string>("Mobile"); } set { this["Mobile"] = value; } }
-            public bool IsMobileNull() { return IsNull("Mobile"); }
-            public void SetMobileNull() { this["Mobile"] = DBNull.Value; }
             public string Email { get { return Get<string>("Email"); } set { this["Email"] = value; } }
-            public bool IsEmailNull() { return IsNull("Email"); }
-            public void SetEmailNull() { this["Email"] = DBNull.Value; }
             public string Notes { get { return Get<string>("Notes"); } set { this["Notes"] = value; } }
             public bool IsNotesNull() { return IsNull("Notes"); }
-            public void SetNotesNull() { this["Notes"] = DBNull.Value; }
-            public AnimalsRow[] GetAnimalsRows() { return Children<AnimalsRow>("VeterinariansAnimals"); }
         }
 
         /// <summary>The Reservations table: hotel room reservations.</summary>
@@ -511,15 +445,6 @@ namespace PetPlanner
             public DataColumn ReservationIDColumn { get { return Columns["ReservationID"]; } }
             public DataColumn AnimalIDColumn { get { return Columns["AnimalID"]; } }
             public DataColumn RoomIDColumn { get { return Columns["RoomID"]; } }
-            public DataColumn StartDateColumn { get { return Columns["StartDate"]; } }
-            public DataColumn EndDateColumn { get { return Columns["EndDate"]; } }
-            public DataColumn DescriptionColumn { get { return Columns["Description"]; } }
-            public DataColumn AmountColumn { get { return Columns["Amount"]; } }
-            public DataColumn VatColumn { get { return Columns["Vat"]; } }
-            public DataColumn TotalAmountColumn { get { return Columns["TotalAmount"]; } }
-            public DataColumn PayedColumn { get { return Columns["Payed"]; } }
-            public DataColumn PaymentDateColumn { get { return Columns["PaymentDate"]; } }
-            public DataColumn PaymentTypeColumn { get { return Columns["PaymentType"]; } }
             public DataColumn ContactFullNameColumn { get { return Columns["ContactFullName"]; } }
             public DataColumn AnimalNameColumn { get { return Columns["AnimalName"]; } }
             public DataColumn RoomNameColumn { get { return Columns["RoomName"]; } }
@@ -539,41 +464,28 @@ namespace PetPlanner
             public int ReservationID { get { return Get<int>("ReservationID"); } set { this["ReservationID"] = value; } }
             public int AnimalID { get { return Get<int>("AnimalID"); } set { this["AnimalID"] = value; } }
             public bool IsAnimalIDNull() { return IsNull("AnimalID"); }
-            public void SetAnimalIDNull() { this["AnimalID"] = DBNull.Value; }
             public int RoomID { get { return Get<int>("RoomID"); } set { this["RoomID"] = value; } }
             public bool IsRoomIDNull() { return IsNull("RoomID"); }
-            public void SetRoomIDNull() { this["RoomID"] = DBNull.Value; }
             public DateTime StartDate { get { return Get<DateTime>("StartDate"); } set { this["StartDate"] = value; } }
             public bool IsStartDateNull() { return IsNull("StartDate"); }
-            public void SetStartDateNull() { this["StartDate"] = DBNull.Value; }
             public DateTime EndDate { get { return Get<DateTime>("EndDate"); } set { this["EndDate"] = value; } }
             public bool IsEndDateNull() { return IsNull("EndDate"); }
-            public void SetEndDateNull() { this["EndDate"] = DBNull.Value; }
             public string Description { get { return Get<string>("Description"); } set { this["Description"] = value; } }
             public bool IsDescriptionNull() { return IsNull("Description"); }
-            public void SetDescriptionNull() { this["Description"] = DBNull.Value; }
             public decimal Amount { get { return Get<decimal>("Amount"); } set { this["Amount"] = value; } }
             public bool IsAmountNull() { return IsNull("Amount"); }
-            public void SetAmountNull() { this["Amount"] = DBNull.Value; }
             public double Vat { get { return Get<double>("Vat"); } set { this["Vat"] = value; } }
             public bool IsVatNull() { return IsNull("Vat"); }
-            public void SetVatNull() { this["Vat"] = DBNull.Value; }
             public decimal TotalAmount { get { return Get<decimal>("TotalAmount"); } set { this["TotalAmount"] = value; } }
-            public bool IsTotalAmountNull() { return IsNull("TotalAmount"); }
-            public void SetTotalAmountNull() { this["TotalAmount"] = DBNull.Value; }
             public bool Payed { get { return Get<bool>("Payed"); } set { this["Payed"] = value; } }
             public bool IsPayedNull() { return IsNull("Payed"); }
-            public void SetPayedNull() { this["Payed"] = DBNull.Value; }
             public DateTime PaymentDate { get { return Get<DateTime>("PaymentDate"); } set { this["PaymentDate"] = value; } }
             public bool IsPaymentDateNull() { return IsNull("PaymentDate"); }
             public void SetPaymentDateNull() { this["PaymentDate"] = DBNull.Value; }
             public string PaymentType { get { return Get<string>("PaymentType"); } set { this["PaymentType"] = value; } }
             public bool IsPaymentTypeNull() { return IsNull("PaymentType"); }
-            public void SetPaymentTypeNull() { this["PaymentType"] = DBNull.Value; }
             public string ContactFullName { get { return Get<string>("ContactFullName"); } }
-            public bool IsContactFullNameNull() { return IsNull("ContactFullName"); }
             public string AnimalName { get { return Get<string>("AnimalName"); } }
-            public bool IsAnimalNameNull() { return IsNull("AnimalName"); }
             public string RoomName { get { return Get<string>("RoomName"); } }
             public bool IsRoomNameNull() { return IsNull("RoomName"); }
             public decimal Debt { get { return Get<decimal>("Debt"); } }
@@ -591,10 +503,6 @@ namespace PetPlanner
                 AddColumn("CompanyData", typeof(string));
                 AddColumn("Logo", typeof(byte[]));
             }
-            public DataColumn SettingIDColumn { get { return Columns["SettingID"]; } }
-            public DataColumn VatColumn { get { return Columns["Vat"]; } }
-            public DataColumn CompanyDataColumn { get { return Columns["CompanyData"]; } }
-            public DataColumn LogoColumn { get { return Columns["Logo"]; } }
             public SettingsRow NewSettingsRow() { return (SettingsRow)NewRow(); }
             public void AddSettingsRow(SettingsRow row) { Rows.Add(row); }
             public void RemoveSettingsRow(SettingsRow row) { Rows.Remove(row); }
@@ -610,13 +518,9 @@ namespace PetPlanner
             public int SettingID { get { return Get<int>("SettingID"); } set { this["SettingID"] = value; } }
             public double Vat { get { return Get<double>("Vat"); } set { this["Vat"] = value; } }
             public bool IsVatNull() { return IsNull("Vat"); }
-            public void SetVatNull() { this["Vat"] = DBNull.Value; }
             public string CompanyData { get { return Get<string>("CompanyData"); } set { this["CompanyData"] = value; } }
-            public bool IsCompanyDataNull() { return IsNull("CompanyData"); }
-            public void SetCompanyDataNull() { this["CompanyData"] = DBNull.Value; }
             public byte[] Logo { get { return Get<byte[]>("Logo"); } set { this["Logo"] = value; } }
             public bool IsLogoNull() { return IsNull("Logo"); }
-            public void SetLogoNull() { this["Logo"] = DBNull.Value; }
         }
 
         /// <summary>The Disposals table: cremations and burials.</summary>
@@ -643,16 +547,7 @@ namespace PetPlanner
             }
             public DataColumn DisposalIDColumn { get { return Columns["DisposalID"]; } }
             public DataColumn AnimalIDColumn { get { return Columns["AnimalID"]; } }
-            public DataColumn DateColumn { get { return Columns["Date"]; } }
-            public DataColumn DisposalTypeColumn { get { return Columns["DisposalType"]; } }
-            public DataColumn DescriptionColumn { get { return Columns["Description"]; } }
             public DataColumn NotesColumn { get { return Columns["Notes"]; } }
-            public DataColumn AmountColumn { get { return Columns["Amount"]; } }
-            public DataColumn VatColumn { get { return Columns["Vat"]; } }
-            public DataColumn TotalAmountColumn { get { return Columns["TotalAmount"]; } }
-            public DataColumn PayedColumn { get { return Columns["Payed"]; } }
-            public DataColumn PaymentDateColumn { get { return Columns["PaymentDate"]; } }
-            public DataColumn PaymentTypeColumn { get { return Columns["PaymentType"]; } }
             public DataColumn DisposalTypeDescriptionColumn { get { return Columns["DisposalTypeDescription"]; } }
             public DataColumn ContactFullNameColumn { get { return Columns["ContactFullName"]; } }
             public DataColumn AnimalNameColumn { get { return Columns["AnimalName"]; } }
@@ -672,43 +567,29 @@ namespace PetPlanner
             public int DisposalID { get { return Get<int>("DisposalID"); } set { this["DisposalID"] = value; } }
             public int AnimalID { get { return Get<int>("AnimalID"); } set { this["AnimalID"] = value; } }
             public bool IsAnimalIDNull() { return IsNull("AnimalID"); }
-            public void SetAnimalIDNull() { this["AnimalID"] = DBNull.Value; }
             public DateTime Date { get { return Get<DateTime>("Date"); } set { this["Date"] = value; } }
             public bool IsDateNull() { return IsNull("Date"); }
-            public void SetDateNull() { this["Date"] = DBNull.Value; }
             public string DisposalType { get { return Get<string>("DisposalType"); } set { this["DisposalType"] = value; } }
             public bool IsDisposalTypeNull() { return IsNull("DisposalType"); }
-            public void SetDisposalTypeNull() { this["DisposalType"] = DBNull.Value; }
             public string Description { get { return Get<string>("Description"); } set { this["Description"] = value; } }
             public bool IsDescriptionNull() { return IsNull("Description"); }
-            public void SetDescriptionNull() { this["Description"] = DBNull.Value; }
             public string Notes { get { return Get<string>("Notes"); } set { this["Notes"] = value; } }
             public bool IsNotesNull() { return IsNull("Notes"); }
-            public void SetNotesNull() { this["Notes"] = DBNull.Value; }
             public decimal Amount { get { return Get<decimal>("Amount"); } set { this["Amount"] = value; } }
             public bool IsAmountNull() { return IsNull("Amount"); }
-            public void SetAmountNull() { this["Amount"] = DBNull.Value; }
             public double Vat { get { return Get<double>("Vat"); } set { this["Vat"] = value; } }
             public bool IsVatNull() { return IsNull("Vat"); }
-            public void SetVatNull() { this["Vat"] = DBNull.Value; }
             public decimal TotalAmount { get { return Get<decimal>("TotalAmount"); } set { this["TotalAmount"] = value; } }
-            public bool IsTotalAmountNull() { return IsNull("TotalAmount"); }
-            public void SetTotalAmountNull() { this["TotalAmount"] = DBNull.Value; }
             public bool Payed { get { return Get<bool>("Payed"); } set { this["Payed"] = value; } }
             public bool IsPayedNull() { return IsNull("Payed"); }
-            public void SetPayedNull() { this["Payed"] = DBNull.Value; }
             public DateTime PaymentDate { get { return Get<DateTime>("PaymentDate"); } set { this["PaymentDate"] = value; } }
             public bool IsPaymentDateNull() { return IsNull("PaymentDate"); }
             public void SetPaymentDateNull() { this["PaymentDate"] = DBNull.Value; }
             public string PaymentType { get { return Get<string>("PaymentType"); } set { this["PaymentType"] = value; } }
             public bool IsPaymentTypeNull() { return IsNull("PaymentType"); }
-            public void SetPaymentTypeNull() { this["PaymentType"] = DBNull.Value; }
             public string DisposalTypeDescription { get { return Get<string>("DisposalTypeDescription"); } }
-            public bool IsDisposalTypeDescriptionNull() { return IsNull("DisposalTypeDescription"); }
             public string ContactFullName { get { return Get<string>("ContactFullName"); } }
-            public bool IsContactFullNameNull() { return IsNull("ContactFullName"); }
             public string AnimalName { get { return Get<string>("AnimalName"); } }
-            public bool IsAnimalNameNull() { return IsNull("AnimalName"); }
             public decimal Debt { get { return Get<decimal>("Debt"); } }
             public AnimalsRow AnimalsRow { get { return (AnimalsRow)GetParentRow("AnimalsDisposals"); } set { SetParentRow(value, Table.ParentRelations["AnimalsDisposals"]); } }
         }
@@ -741,17 +622,7 @@ namespace PetPlanner
             public DataColumn TaskIDColumn { get { return Columns["TaskID"]; } }
             public DataColumn AnimalIDColumn { get { return Columns["AnimalID"]; } }
             public DataColumn DriverIDColumn { get { return Columns["DriverID"]; } }
-            public DataColumn StartDateColumn { get { return Columns["StartDate"]; } }
-            public DataColumn EndDateColumn { get { return Columns["EndDate"]; } }
-            public DataColumn TaskTypeColumn { get { return Columns["TaskType"]; } }
-            public DataColumn DescriptionColumn { get { return Columns["Description"]; } }
             public DataColumn NotesColumn { get { return Columns["Notes"]; } }
-            public DataColumn AmountColumn { get { return Columns["Amount"]; } }
-            public DataColumn VatColumn { get { return Columns["Vat"]; } }
-            public DataColumn TotalAmountColumn { get { return Columns["TotalAmount"]; } }
-            public DataColumn PayedColumn { get { return Columns["Payed"]; } }
-            public DataColumn PaymentDateColumn { get { return Columns["PaymentDate"]; } }
-            public DataColumn PaymentTypeColumn { get { return Columns["PaymentType"]; } }
             public DataColumn TaskTypeDescriptionColumn { get { return Columns["TaskTypeDescription"]; } }
             public DataColumn ContactFullNameColumn { get { return Columns["ContactFullName"]; } }
             public DataColumn AnimalNameColumn { get { return Columns["AnimalName"]; } }
@@ -772,51 +643,33 @@ namespace PetPlanner
             public int TaskID { get { return Get<int>("TaskID"); } set { this["TaskID"] = value; } }
             public int AnimalID { get { return Get<int>("AnimalID"); } set { this["AnimalID"] = value; } }
             public bool IsAnimalIDNull() { return IsNull("AnimalID"); }
-            public void SetAnimalIDNull() { this["AnimalID"] = DBNull.Value; }
             public int DriverID { get { return Get<int>("DriverID"); } set { this["DriverID"] = value; } }
-            public bool IsDriverIDNull() { return IsNull("DriverID"); }
             public void SetDriverIDNull() { this["DriverID"] = DBNull.Value; }
             public DateTime StartDate { get { return Get<DateTime>("StartDate"); } set { this["StartDate"] = value; } }
             public bool IsStartDateNull() { return IsNull("StartDate"); }
-            public void SetStartDateNull() { this["StartDate"] = DBNull.Value; }
             public DateTime EndDate { get { return Get<DateTime>("EndDate"); } set { this["EndDate"] = value; } }
             public bool IsEndDateNull() { return IsNull("EndDate"); }
-            public void SetEndDateNull() { this["EndDate"] = DBNull.Value; }
             public string TaskType { get { return Get<string>("TaskType"); } set { this["TaskType"] = value; } }
-            public bool IsTaskTypeNull() { return IsNull("TaskType"); }
-            public void SetTaskTypeNull() { this["TaskType"] = DBNull.Value; }
             public string Description { get { return Get<string>("Description"); } set { this["Description"] = value; } }
             public bool IsDescriptionNull() { return IsNull("Description"); }
-            public void SetDescriptionNull() { this["Description"] = DBNull.Value; }
             public string Notes { get { return Get<string>("Notes"); } set { this["Notes"] = value; } }
             public bool IsNotesNull() { return IsNull("Notes"); }
-            public void SetNotesNull() { this["Notes"] = DBNull.Value; }
             public decimal Amount { get { return Get<decimal>("Amount"); } set { this["Amount"] = value; } }
             public bool IsAmountNull() { return IsNull("Amount"); }
-            public void SetAmountNull() { this["Amount"] = DBNull.Value; }
             public double Vat { get { return Get<double>("Vat"); } set { this["Vat"] = value; } }
             public bool IsVatNull() { return IsNull("Vat"); }
-            public void SetVatNull() { this["Vat"] = DBNull.Value; }
             public decimal TotalAmount { get { return Get<decimal>("TotalAmount"); } set { this["TotalAmount"] = value; } }
-            public bool IsTotalAmountNull() { return IsNull("TotalAmount"); }
-            public void SetTotalAmountNull() { this["TotalAmount"] = DBNull.Value; }
             public bool Payed { get { return Get<bool>("Payed"); } set { this["Payed"] = value; } }
             public bool IsPayedNull() { return IsNull("Payed"); }
-            public void SetPayedNull() { this["Payed"] = DBNull.Value; }
             public DateTime PaymentDate { get { return Get<DateTime>("PaymentDate"); } set { this["PaymentDate"] = value; } }
             public bool IsPaymentDateNull() { return IsNull("PaymentDate"); }
             public void SetPaymentDateNull() { this["PaymentDate"] = DBNull.Value; }
             public string PaymentType { get { return Get<string>("PaymentType"); } set { this["PaymentType"] = value; } }
             public bool IsPaymentTypeNull() { return IsNull("PaymentType"); }
-            public void SetPaymentTypeNull() { this["PaymentType"] = DBNull.Value; }
             public string TaskTypeDescription { get { return Get<string>("TaskTypeDescription"); } }
-            public bool IsTaskTypeDescriptionNull() { return IsNull("TaskTypeDescription"); }
             public string ContactFullName { get { return Get<string>("ContactFullName"); } }
-            public bool IsContactFullNameNull() { return IsNull("ContactFullName"); }
             public string AnimalName { get { return Get<string>("AnimalName"); } }
-            public bool IsAnimalNameNull() { return IsNull("AnimalName"); }
             public string DriverFullName { get { return Get<string>("DriverFullName"); } }
-            public bool IsDriverFullNameNull() { return IsNull("DriverFullName"); }
             public decimal Debt { get { return Get<decimal>("Debt"); } }
             public AnimalsRow AnimalsRow { get { return (AnimalsRow)GetParentRow("AnimalsTasks"); } set { SetParentRow(value, Table.ParentRelations["AnimalsTasks"]); } }
             public DriversRow DriversRow { get { return (DriversRow)GetParentRow("DriversTasks"); } set { SetParentRow(value, Table.ParentRelations["DriversTasks"]); } }
@@ -846,9 +699,6 @@ namespace PetPlanner
             internal DriversRow(DataRowBuilder builder) : base(builder) { }
             public int DriverID { get { return Get<int>("DriverID"); } set { this["DriverID"] = value; } }
             public string DriverFullName { get { return Get<string>("DriverFullName"); } set { this["DriverFullName"] = value; } }
-            public bool IsDriverFullNameNull() { return IsNull("DriverFullName"); }
-            public void SetDriverFullNameNull() { this["DriverFullName"] = DBNull.Value; }
-            public TasksRow[] GetTasksRows() { return Children<TasksRow>("DriversTasks"); }
         }
 
         /// <summary>The Rooms table: hotel rooms.</summary>
@@ -861,7 +711,6 @@ namespace PetPlanner
                 AddColumn("RoomName", typeof(string));
             }
             public DataColumn RoomIDColumn { get { return Columns["RoomID"]; } }
-            public DataColumn RoomNumberColumn { get { return Columns["RoomNumber"]; } }
             public DataColumn RoomNameColumn { get { return Columns["RoomName"]; } }
             public RoomsRow NewRoomsRow() { return (RoomsRow)NewRow(); }
             public void AddRoomsRow(RoomsRow row) { Rows.Add(row); }
@@ -878,11 +727,8 @@ namespace PetPlanner
             public int RoomID { get { return Get<int>("RoomID"); } set { this["RoomID"] = value; } }
             public int RoomNumber { get { return Get<int>("RoomNumber"); } set { this["RoomNumber"] = value; } }
             public bool IsRoomNumberNull() { return IsNull("RoomNumber"); }
-            public void SetRoomNumberNull() { this["RoomNumber"] = DBNull.Value; }
             public string RoomName { get { return Get<string>("RoomName"); } set { this["RoomName"] = value; } }
             public bool IsRoomNameNull() { return IsNull("RoomName"); }
-            public void SetRoomNameNull() { this["RoomName"] = DBNull.Value; }
-            public ReservationsRow[] GetReservationsRows() { return Children<ReservationsRow>("RoomsReservations"); }
         }
     }
 }

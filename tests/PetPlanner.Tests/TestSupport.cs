@@ -22,10 +22,14 @@ namespace PetPlanner.Tests
         private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         private static readonly Thread thread;
 
-        /// <summary>Answers given to the next dialogs, in order; a dialog with no answer left is cancelled.</summary>
-        public static readonly Queue<Func<Form, DialogResult>> Answers = new Queue<Func<Form, DialogResult>>();
+        /// <summary>
+        /// What the user does in the next modal dialogs, in order (fill fields, press a button, or
+        /// give a message box its answer); a dialog with nothing left to do is cancelled.
+        /// </summary>
+        private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         /// <summary>Texts of the message boxes shown since the last Reset.</summary>
         public static readonly List<string> Messages = new List<string>();
+        private static Exception answerFailure;
 
         static Ui()
         {
@@ -48,7 +52,9 @@ namespace PetPlanner.Tests
                     timer.Start();
                     try { body(); }
                     catch (Exception ex) { failure = ex; }
-                    finally { timer.Dispose(); Answers.Clear(); done.Set(); }
+                    finally { timer.Dispose(); answers.Clear(); done.Set(); }
+                    failure = failure ?? answerFailure;
+                    answerFailure = null;
                 });
                 done.Wait();
             }
@@ -57,8 +63,20 @@ namespace PetPlanner.Tests
 
         public static void Reset()
         {
-            Answers.Clear();
+            answers.Clear();
             Messages.Clear();
+        }
+
+        /// <summary>The next dialog is answered with this result (a message box's button).</summary>
+        public static void Answer(DialogResult result)
+        {
+            answers.Enqueue(f => f.DialogResult = result);
+        }
+
+        /// <summary>The next dialog gets this done to it, as a user would (its own buttons close it).</summary>
+        public static void Answer<T>(Action<T> action) where T : Form
+        {
+            answers.Enqueue(f => action((T)f));
         }
 
         /// <summary>Lets shown (modeless) forms process their pending messages.</summary>
@@ -67,16 +85,23 @@ namespace PetPlanner.Tests
             for (int i = 0; i < 5; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(10); }
         }
 
+        // Dialogs whose answer is running (it may open a nested dialog, answered by the next tick).
+        private static readonly HashSet<Form> busy = new HashSet<Form>();
+
         private static void AnswerModal()
         {
             Form modal = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-            if (modal == null) return;
+            if (modal == null || busy.Contains(modal)) return;
             if (modal.GetType().Name == "MessageBoxForm")
             {
                 FieldInfo text = modal.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Messages.Add(text == null ? modal.Text : (string)text.GetValue(modal));
             }
-            modal.DialogResult = Answers.Count > 0 ? Answers.Dequeue()(modal) : DialogResult.Cancel;
+            if (answers.Count == 0) { modal.DialogResult = DialogResult.Cancel; return; }
+            busy.Add(modal);
+            try { answers.Dequeue()(modal); }
+            catch (Exception ex) { answerFailure = answerFailure ?? ex; if (modal.Visible) modal.DialogResult = DialogResult.Cancel; }
+            finally { busy.Remove(modal); }
         }
     }
 

@@ -77,6 +77,10 @@ namespace PetPlanner.Properties {
             get { return ResourceManager.GetString("DisposalsText", resourceCulture); }
         }
 
+        internal static string DuplicateContactMessage {
+            get { return ResourceManager.GetString("DuplicateContactMessage", resourceCulture); }
+        }
+
         internal static string EmptyAnimalTypesAndBreedNamesMessage {
             get { return ResourceManager.GetString("EmptyAnimalTypesAndBreedNamesMessage", resourceCulture); }
         }

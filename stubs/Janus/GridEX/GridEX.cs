@@ -1,7 +1,9 @@
 // Stand-in for Janus.Windows.GridEX.GridEX (Janus GridEX grid control): a UserControl holding a
 // filter box and a DataGridView of the DataSource rows with the columns of the current layout;
-// a hierarchical layout (ChildTable line) shows the child rows of the current root row in a
-// second DataGridView below. Settings are kept in <SettingsKey>.layout files.
+// a hierarchical layout (ChildTable line) shows the child rows of the current root row (through
+// the DataSet relation) in a second DataGridView below. The filter shows the root rows through a
+// DataView of its own (the source's filter AND the text), the source's position following the
+// grid. Settings are kept in <SettingsKey>.layout files in Application.LocalUserAppDataPath.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -189,6 +191,7 @@ namespace Janus.Windows.GridEX
             return new GridEXRow(table, RowType.Record, index, row.DataBoundItem);
         }
 
+        /// <summary>The grid's rows (filtered rows are not in its list, so all rows are shown).</summary>
         internal static List<DataGridViewRow> ShownRows(DataGridView grid)
         {
             return grid.Rows.Cast<DataGridViewRow>().ToList();
@@ -373,7 +376,7 @@ namespace Janus.Windows.GridEX
 
         #region Field chooser and settings
 
-        /// <summary>A dialog with a check box per column of the table to show or hide it.</summary>
+        /// <summary>A (always modal) dialog with a check box per column of the table to show or hide it.</summary>
         public void ShowFieldChooser(IWin32Window owner, string title, GridEXTable table, bool modal)
         {
             DataGridView grid = table != null && table == childTable ? childGrid : rootGrid;
