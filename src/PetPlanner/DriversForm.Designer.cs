@@ -32,6 +32,7 @@ namespace PetPlanner
             this.driversBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.driversGrid = new System.Windows.Forms.DataGridView();
             this.driverFullNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.addBtn = new System.Windows.Forms.Button();
             this.deleteBtn = new System.Windows.Forms.Button();
             this.okBtn = new System.Windows.Forms.Button();
             this.cancelBtn = new System.Windows.Forms.Button();
@@ -45,7 +46,7 @@ namespace PetPlanner
             // 
             // driversGrid
             // 
-            this.driversGrid.AllowUserToAddRows = true;
+            this.driversGrid.AllowUserToAddRows = false;
             this.driversGrid.AllowUserToDeleteRows = false;
             this.driversGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
@@ -70,14 +71,26 @@ namespace PetPlanner
             this.driverFullNameColumn.MaxInputLength = 255;
             this.driverFullNameColumn.Name = "driverFullNameColumn";
             // 
+            // addBtn
+            // 
+            this.addBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.addBtn.Location = new System.Drawing.Point(421, 13);
+            this.addBtn.Margin = new System.Windows.Forms.Padding(4);
+            this.addBtn.Name = "addBtn";
+            this.addBtn.Size = new System.Drawing.Size(100, 28);
+            this.addBtn.TabIndex = 1;
+            this.addBtn.Text = "Προσθήκη";
+            this.addBtn.UseVisualStyleBackColor = true;
+            this.addBtn.Click += new System.EventHandler(this.addBtn_Click);
+            // 
             // deleteBtn
             // 
             this.deleteBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.deleteBtn.Location = new System.Drawing.Point(421, 13);
+            this.deleteBtn.Location = new System.Drawing.Point(421, 49);
             this.deleteBtn.Margin = new System.Windows.Forms.Padding(4);
             this.deleteBtn.Name = "deleteBtn";
             this.deleteBtn.Size = new System.Drawing.Size(100, 28);
-            this.deleteBtn.TabIndex = 1;
+            this.deleteBtn.TabIndex = 2;
             this.deleteBtn.Text = "Διαγραφή";
             this.deleteBtn.UseVisualStyleBackColor = true;
             this.deleteBtn.Click += new System.EventHandler(this.deleteBtn_Click);
@@ -89,7 +102,7 @@ namespace PetPlanner
             this.okBtn.Margin = new System.Windows.Forms.Padding(4);
             this.okBtn.Name = "okBtn";
             this.okBtn.Size = new System.Drawing.Size(100, 28);
-            this.okBtn.TabIndex = 2;
+            this.okBtn.TabIndex = 3;
             this.okBtn.Text = "OK";
             this.okBtn.UseVisualStyleBackColor = true;
             this.okBtn.Click += new System.EventHandler(this.okBtn_Click);
@@ -102,7 +115,7 @@ namespace PetPlanner
             this.cancelBtn.Margin = new System.Windows.Forms.Padding(4);
             this.cancelBtn.Name = "cancelBtn";
             this.cancelBtn.Size = new System.Drawing.Size(100, 28);
-            this.cancelBtn.TabIndex = 3;
+            this.cancelBtn.TabIndex = 4;
             this.cancelBtn.Text = "Άκυρο";
             this.cancelBtn.UseVisualStyleBackColor = true;
             // 
@@ -113,6 +126,7 @@ namespace PetPlanner
             this.CancelButton = this.cancelBtn;
             this.ClientSize = new System.Drawing.Size(534, 386);
             this.Controls.Add(this.driversGrid);
+            this.Controls.Add(this.addBtn);
             this.Controls.Add(this.deleteBtn);
             this.Controls.Add(this.okBtn);
             this.Controls.Add(this.cancelBtn);
@@ -136,6 +150,7 @@ namespace PetPlanner
         private System.Windows.Forms.BindingSource driversBindingSource;
         private System.Windows.Forms.DataGridView driversGrid;
         private System.Windows.Forms.DataGridViewTextBoxColumn driverFullNameColumn;
+        private System.Windows.Forms.Button addBtn;
         private System.Windows.Forms.Button deleteBtn;
         private System.Windows.Forms.Button okBtn;
         private System.Windows.Forms.Button cancelBtn;

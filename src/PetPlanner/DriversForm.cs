@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace PetPlanner
 {
     /// <summary>
-    /// Lists the drivers for adding (the grid's new row line), renaming and deleting them.
+    /// Lists the drivers for adding, renaming (edit in the grid) and deleting them.
     /// </summary>
     public partial class DriversForm : Form
     {
@@ -33,12 +33,40 @@ namespace PetPlanner
 
         #region Methods
 
+        /// <summary>
+        /// Adds a driver row and starts editing its name. (A button rather than the grid's own new
+        /// row line: Mono's DataGridView throws when that line is committed on a bound grid.)
+        /// </summary>
+        private void addBtn_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.driversGrid.EndEdit();
+                PetPlannerDataSet.DriversRow driverRow = Data.DataSet.Drivers.NewDriversRow();
+                driverRow.DriverFullName = "";
+                Data.DataSet.Drivers.AddDriversRow(driverRow);
+
+                int position = this.driversBindingSource.Find("DriverID", driverRow.DriverID);
+                if (position >= 0 && position < this.driversGrid.Rows.Count)
+                {
+                    this.driversGrid.Focus();
+                    this.driversGrid.CurrentCell = this.driversGrid.Rows[position].Cells[0];
+                    this.driversGrid.BeginEdit(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Properties.Resources.GeneralExceptionMessage, Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ExceptionHandler.RecordException(ex);
+            }
+        }
+
         private void deleteBtn_Click(object sender, EventArgs e)
         {
             try
             {
                 DataGridViewRow gridRow = this.driversGrid.CurrentRow;
-                if (gridRow == null || gridRow.IsNewRow)
+                if (gridRow == null)
                 {
                     return;
                 }
@@ -78,7 +106,7 @@ namespace PetPlanner
                 foreach (DataGridViewRow gridRow in this.driversGrid.Rows)
                 {
                     DataRowView rowView = gridRow.DataBoundItem as DataRowView;
-                    if (gridRow.IsNewRow || rowView == null)
+                    if (rowView == null)
                     {
                         continue;
                     }

@@ -1224,8 +1224,6 @@ namespace PetPlanner
 			// 
 			// MainForm
 			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(1252, 837);
 			this.Controls.Add(this.ribbonStatusBar1);
 			this.Controls.Add(this.ribbon);
