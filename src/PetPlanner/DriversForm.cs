@@ -81,7 +81,8 @@ namespace PetPlanner
                 {
                     // Marks the row deleted (the driver's tasks keep no driver); OK saves the
                     // deletion, Cancel brings it back.
-                    this.driversBindingSource.Remove(rowView);
+                    this.driversGrid.EndEdit();
+                    driverRow.Delete();
                 }
             }
             catch (Exception ex)

@@ -203,6 +203,7 @@ namespace PetPlanner
             // 
             // errorProvider
             // 
+            this.errorProvider.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
             this.errorProvider.ContainerControl = this;
             // 
             // contactsBindingSource
@@ -320,6 +321,7 @@ namespace PetPlanner
             this.amountNumBox.Size = new System.Drawing.Size(130, 22);
             this.amountNumBox.TabIndex = 0;
             this.amountNumBox.ValueChanged += new System.EventHandler(this.amountNumBox_ValueChanged);
+            this.amountNumBox.TextChanged += new System.EventHandler(this.amountNumBox_TextChanged);
             // 
             // vatNumBox
             // 
@@ -330,6 +332,7 @@ namespace PetPlanner
             this.vatNumBox.Size = new System.Drawing.Size(130, 22);
             this.vatNumBox.TabIndex = 1;
             this.vatNumBox.ValueChanged += new System.EventHandler(this.amountNumBox_ValueChanged);
+            this.vatNumBox.TextChanged += new System.EventHandler(this.amountNumBox_TextChanged);
             // 
             // totalAmountTxtBox
             // 

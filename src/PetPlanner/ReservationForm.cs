@@ -164,7 +164,7 @@ namespace PetPlanner
                 row.Description = this.descriptionTextBox.Text;
                 row.Amount = this.amountNumBox.Value;
                 row.Vat = (double)(this.vatNumBox.Value / 100);
-                row.TotalAmount = TotalAmount;
+                row.TotalAmount = GetTotalAmount(this.amountNumBox.Value, this.vatNumBox.Value);
                 row.Payed = this.payedChkBox.Checked;
                 if (this.payedChkBox.Checked)
                 {
@@ -174,7 +174,8 @@ namespace PetPlanner
                 {
                     row.SetPaymentDateNull();
                 }
-                row.PaymentType = this.paymentTypeCmbBox.SelectedIndex > 0 ? PaymentTypeCodes[this.paymentTypeCmbBox.SelectedIndex] : "";
+                // Unpaid: no payment date and no payment type.
+                row.PaymentType = this.payedChkBox.Checked && this.paymentTypeCmbBox.SelectedIndex > 0 ? PaymentTypeCodes[this.paymentTypeCmbBox.SelectedIndex] : "";
                 if (isNew)
                 {
                     Data.DataSet.Reservations.AddReservationsRow(row);
@@ -316,19 +317,48 @@ namespace PetPlanner
             }
         }
 
+        /// <summary>
+        /// Keeps the total current while a number is typed.
+        /// </summary>
+        private void amountNumBox_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                SetTotalAmount();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Properties.Resources.GeneralExceptionMessage, Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ExceptionHandler.RecordException(ex);
+            }
+        }
+
         //-----------------------------------------------
 
         /// <summary>
         /// Amount plus amount times VAT; VAT is shown as a percentage, so 100 with 24 gives 124.
         /// </summary>
-        private decimal TotalAmount
+        private static decimal GetTotalAmount(decimal amount, decimal vatPercent)
         {
-            get { return this.amountNumBox.Value + this.amountNumBox.Value * (this.vatNumBox.Value / 100); }
+            return amount + amount * (vatPercent / 100);
+        }
+
+        /// <summary>
+        /// The number a box shows, including text typed but not yet taken in as its Value.
+        /// </summary>
+        private static decimal GetShownNumber(NumericUpDown box)
+        {
+            decimal value;
+            if (decimal.TryParse(box.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out value))
+            {
+                return value;
+            }
+            return box.Value;
         }
 
         private void SetTotalAmount()
         {
-            this.totalAmountTxtBox.Text = TotalAmount.ToString("N2");
+            this.totalAmountTxtBox.Text = GetTotalAmount(GetShownNumber(this.amountNumBox), GetShownNumber(this.vatNumBox)).ToString("N2");
         }
 
         #endregion Methods
