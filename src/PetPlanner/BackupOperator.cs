@@ -20,7 +20,7 @@ namespace PetPlanner
                 {
                     // The backup keeps the database file's own name and overwrite is on, so a
                     // second backup into the same folder replaces the earlier one.
-                    File.Copy(Globals.Application.DataPath + Properties.Resources.DatabaseFileName, targetPath + @"\" + Properties.Resources.DatabaseFileName, true);
+                    File.Copy(Data.DatabaseFilePath + Properties.Resources.DatabaseFileName, targetPath + @"\" + Properties.Resources.DatabaseFileName, true);
                 }
                 else
                 {
@@ -50,7 +50,7 @@ namespace PetPlanner
                 {
                     // Overwrites the live database with whatever file was chosen; the backup's
                     // file name is not checked.
-                    File.Copy(backupfilepath, Globals.Application.DataPath + Properties.Resources.DatabaseFileName, true);
+                    File.Copy(backupfilepath, Data.DatabaseFilePath + Properties.Resources.DatabaseFileName, true);
                 }
                 else
                 {

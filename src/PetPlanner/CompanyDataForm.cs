@@ -16,7 +16,20 @@ namespace PetPlanner
             // edits here are the ones SaveAllData writes.
             settingsBindingSource.DataSource = Data.DataSet;
 
+            // Mono: an empty Logo threw, and OK closed (undoing edits) before its Click ran.
+            photoPictureBox.DataBindings[0].FormattingEnabled = true;
+            okBtn.DialogResult = DialogResult.None;
             reportDataTxtBox.DataBindings.Add("Rtf", settingsBindingSource, "CompanyData");
+            // Mono writes Greek as \'391 and cannot read it back; \u913? it can.
+            reportDataTxtBox.DataBindings[0].Parse += (s, e) =>
+            {
+                string rtf = (string)e.Value, hex;
+                int at = 0, i;
+                foreach (char c in reportDataTxtBox.Text)
+                    if (c > 127 && (i = rtf.IndexOf(hex = "\\'" + ((int)c).ToString("X"), at)) >= 0)
+                        rtf = rtf.Remove(at = i, hex.Length).Insert(i, "\\u" + (short)c + "?");
+                e.Value = rtf;
+            };
 
             showCompanyDataOnReportsChkBox.Checked = Properties.Settings.Default.PrintCompanyDataOnReports;
             printLogoRad.Checked = Properties.Settings.Default.PrintLogoOnReports;
@@ -82,6 +95,9 @@ namespace PetPlanner
                 // Order matters: Validate pushes pending control values such as Rtf and Image into
                 // the row, EndEdit commits it, and only then is it saved.
                 this.Validate();
+                // Mono's Validate and EndEdit do not push them.
+                reportDataTxtBox.DataBindings[0].WriteValue();
+                photoPictureBox.DataBindings[0].WriteValue();
                 settingsBindingSource.EndEdit();
                 Data.SaveAllData();
 

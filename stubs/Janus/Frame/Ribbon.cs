@@ -139,6 +139,7 @@ namespace Janus.Windows.Ribbon
         {
             Box = new GroupBox { Size = new Size(60, Top + Rows * RowHeight + 6), Margin = new Padding(2) };
             Commands = new JanusCollection<CommandBase>(AddCommand);
+            Box.VisibleChanged += (s, e) => Arrange(); // undoes a hidden tab's autoscaling
         }
 
         internal GroupBox Box { get; }
