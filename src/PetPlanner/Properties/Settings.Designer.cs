@@ -71,7 +71,6 @@ namespace PetPlanner.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.SettingsSerializeAs(global::System.Configuration.SettingsSerializeAs.Binary)]
         public global::System.Drawing.Printing.PageSettings DataGridReportsPageSettings {
             get {
                 return ((global::System.Drawing.Printing.PageSettings)(this["DataGridReportsPageSettings"]));
@@ -83,7 +82,6 @@ namespace PetPlanner.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.SettingsSerializeAs(global::System.Configuration.SettingsSerializeAs.Binary)]
         public global::System.Drawing.Printing.PageSettings ScheduleReportsPageSettings {
             get {
                 return ((global::System.Drawing.Printing.PageSettings)(this["ScheduleReportsPageSettings"]));
@@ -95,7 +93,6 @@ namespace PetPlanner.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.SettingsSerializeAs(global::System.Configuration.SettingsSerializeAs.Binary)]
         public global::System.Drawing.Printing.PageSettings PaymentsReportPageSettings {
             get {
                 return ((global::System.Drawing.Printing.PageSettings)(this["PaymentsReportPageSettings"]));
@@ -107,7 +104,6 @@ namespace PetPlanner.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.SettingsSerializeAs(global::System.Configuration.SettingsSerializeAs.Binary)]
         public global::System.Drawing.Printing.PageSettings DebtsReportPageSettings {
             get {
                 return ((global::System.Drawing.Printing.PageSettings)(this["DebtsReportPageSettings"]));
