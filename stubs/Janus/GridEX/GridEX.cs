@@ -183,7 +183,8 @@ namespace Janus.Windows.GridEX
 
         internal GridEXRow RowOf(DataGridView grid, int index)
         {
-            if (index < 0 || index >= grid.Rows.Count) return null;
+            // A row whose item is gone (list cleared, grid not yet redrawn) is no record.
+            if (index < 0 || index >= grid.Rows.Count || grid.Rows[index].DataBoundItem == null) return null;
             DataGridViewRow row = grid.Rows[index];
             GridEXTable table = grid == childGrid ? childTable : rootTable;
             var item = row.DataBoundItem as System.Data.DataRowView;
