@@ -24,10 +24,7 @@ namespace PetPlanner
             {
                 int reservationID = int.Parse(e.Item.GetValue("ReservationID").ToString());
                 int itemRoomID = int.Parse(e.Item.GetValue("RoomID").ToString());
-                string roomName = e.ProposedGroupRow.Value.ToString();
-                // Single quotes are doubled so a room name containing an apostrophe does not break
-                // the DataTable.Select filter expression.
-                int proposedRoomID =int.Parse(Data.DataSet.Rooms.Select("RoomName='"+roomName.Replace("'", "''")+"'")[0]["RoomID"].ToString());
+                int proposedRoomID = int.Parse(e.ProposedGroupRow.Value.ToString());
 
                 // A drop onto the reservation's own room is cancelled here, so the overlap check
                 // below only runs when the room changes.
