@@ -13,6 +13,9 @@ namespace PetPlanner
         {
             InitializeComponent();
             previewControl.Document = document;
+            // Mono's preview leaves its own controller on the document; printing needs the old one.
+            PrintController controller = document.PrintController;
+            FormClosed += delegate { document.PrintController = controller; };
         }
 
         private void previousPageBtn_Click(object sender, EventArgs e)

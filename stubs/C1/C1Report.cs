@@ -614,6 +614,8 @@ namespace C1.C1Report
             // in other units): 1/100 inch on printers (Display), pixels on a bitmap.
             Graphics g = e.Graphics;
             float k = g.PageUnit == GraphicsUnit.Pixel ? g.DpiY / 72f : g.PageUnit == GraphicsUnit.Point ? 1 : 100f / 72f;
+            // Mono's printers (not the 96 dpi preview) draw text in points, 100/72 too large.
+            if (g.PageUnit == GraphicsUnit.Display && g.DpiY != 96) { g.PageUnit = GraphicsUnit.Point; g.ScaleTransform(0.72f, 0.72f); }
             Rectangle bounds = e.MarginBounds;
             float y = bounds.Top;
             using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter })

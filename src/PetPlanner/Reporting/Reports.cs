@@ -158,8 +158,8 @@ namespace PetPlanner.Reporting
                 if (exportFileType == ExportFileType.Html)
                 {
                     ///HACK: Image to file hack, set to not scale if export file type is Html
-                    report.Fields["HotelDataSubreportField"].Subreport.Fields["LogoField"].CanShrink = false;
-                    report.Fields["HotelDataSubreportField"].Subreport.Fields["LogoField"].PictureScale = PictureScaleEnum.Clip;
+                    report.Fields["CompanyDataSubreportField"].Subreport.Fields["LogoField"].CanShrink = false;
+                    report.Fields["CompanyDataSubreportField"].Subreport.Fields["LogoField"].PictureScale = PictureScaleEnum.Clip;
                     //End hack
 
                     saveFileDialog.Filter = "Html files (*.html)|*.html";
