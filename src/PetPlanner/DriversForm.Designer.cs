@@ -32,6 +32,7 @@ namespace PetPlanner
             this.driversBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.driversGrid = new System.Windows.Forms.DataGridView();
             this.driverFullNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.newBtn = new System.Windows.Forms.Button();
             this.deleteBtn = new System.Windows.Forms.Button();
             this.okBtn = new System.Windows.Forms.Button();
             this.cancelBtn = new System.Windows.Forms.Button();
@@ -45,7 +46,7 @@ namespace PetPlanner
             // 
             // driversGrid
             // 
-            this.driversGrid.AllowUserToAddRows = true;
+            this.driversGrid.AllowUserToAddRows = false;
             this.driversGrid.AllowUserToDeleteRows = false;
             this.driversGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
@@ -73,7 +74,12 @@ namespace PetPlanner
             // deleteBtn
             // 
             this.deleteBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.deleteBtn.Location = new System.Drawing.Point(421, 13);
+            this.newBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.newBtn.Location = new System.Drawing.Point(421, 13);
+            this.newBtn.Size = new System.Drawing.Size(100, 28);
+            this.newBtn.Text = "Νέος";
+            this.newBtn.Click += new System.EventHandler(this.newBtn_Click);
+            this.deleteBtn.Location = new System.Drawing.Point(421, 49);
             this.deleteBtn.Margin = new System.Windows.Forms.Padding(4);
             this.deleteBtn.Name = "deleteBtn";
             this.deleteBtn.Size = new System.Drawing.Size(100, 28);
@@ -113,6 +119,7 @@ namespace PetPlanner
             this.CancelButton = this.cancelBtn;
             this.ClientSize = new System.Drawing.Size(534, 386);
             this.Controls.Add(this.driversGrid);
+            this.Controls.Add(this.newBtn);
             this.Controls.Add(this.deleteBtn);
             this.Controls.Add(this.okBtn);
             this.Controls.Add(this.cancelBtn);
@@ -136,6 +143,7 @@ namespace PetPlanner
         private System.Windows.Forms.BindingSource driversBindingSource;
         private System.Windows.Forms.DataGridView driversGrid;
         private System.Windows.Forms.DataGridViewTextBoxColumn driverFullNameColumn;
+        private System.Windows.Forms.Button newBtn;
         private System.Windows.Forms.Button deleteBtn;
         private System.Windows.Forms.Button okBtn;
         private System.Windows.Forms.Button cancelBtn;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace PetPlanner
 {
     /// <summary>
-    /// Lists the drivers for adding (the grid's new row line), renaming and deleting them.
+    /// Lists the drivers for adding (the New button), renaming and deleting them.
     /// </summary>
     public partial class DriversForm : Form
     {
@@ -32,6 +32,16 @@ namespace PetPlanner
         #endregion Constructors
 
         #region Methods
+
+        // Mono's grid breaks on its own new row line, so this button adds a driver.
+        private void newBtn_Click(object sender, EventArgs e)
+        {
+            PetPlannerDataSet.DriversRow row = Data.DataSet.Drivers.NewDriversRow();
+            row.DriverFullName = "";
+            Data.DataSet.Drivers.AddDriversRow(row);
+            this.driversGrid.CurrentCell = this.driversGrid.Rows[this.driversGrid.Rows.Count - 1].Cells[0];
+            this.driversGrid.BeginEdit(true);
+        }
 
         private void deleteBtn_Click(object sender, EventArgs e)
         {

@@ -370,7 +370,6 @@ namespace PetPlanner
                     tasksSchedule.SelectedAppointments[0].Delete();
 
                     this.DialogResult = DialogResult.No;
-                    this.Close();
                 }
             }
             catch (CaughtedException ce)

@@ -235,14 +235,17 @@ namespace PetPlanner
                     // Saves the dataset, then adds a blank Tasks row as the current item. The new
                     // row's VAT comes from the first Settings row, so at least one Settings row
                     // must exist.
+                    GetDataFromControls();
                     Data.SaveAllData();
 
-                    tasksBindingSource.AddNew();
-                    DataRowView dataRowView = tasksBindingSource.Current as DataRowView;
+                    // Mono's AddNew leaves Current on the first row.
+                    DataRowView dataRowView = tasksBindingSource.AddNew() as DataRowView;
                     PetPlannerDataSet.TasksRow tasksRow = dataRowView.Row as PetPlannerDataSet.TasksRow;
                     tasksRow.Vat = Data.DataSet.Settings[0].Vat;
                     // Commits the new row so it is part of the table before the user edits it.
                     this.tasksBindingSource.EndEdit();                     
+                    dataRowView.EndEdit();
+                    task = schedule.GetAppointment(dataRowView);
                 }
                 // This runs whether or not the check passed, returning the user to the customer
                 // field.
@@ -275,9 +278,8 @@ namespace PetPlanner
             {
                 if (MessageBox.Show(Properties.Resources.DeleteDataConfirmationMessage, Globals.Application.AssemblyTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    // Removes the row current in tasksBindingSource, then saves at once. Answering
-                    // No changes nothing.
-                    tasksBindingSource.RemoveCurrent();
+                    // Removes the task's row, then saves at once. Answering No changes nothing.
+                    task.Delete();
                     Data.SaveAllData();
                     DialogResult = DialogResult.OK;
                     Close();
