@@ -70,15 +70,15 @@ namespace PetPlanner
             this.driverFullNameColumn.HeaderText = "Ονοματεπώνυμο";
             this.driverFullNameColumn.MaxInputLength = 255;
             this.driverFullNameColumn.Name = "driverFullNameColumn";
-            // 
-            // deleteBtn
-            // 
-            this.deleteBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.newBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.newBtn.Location = new System.Drawing.Point(421, 13);
             this.newBtn.Size = new System.Drawing.Size(100, 28);
             this.newBtn.Text = "Νέος";
             this.newBtn.Click += new System.EventHandler(this.newBtn_Click);
+            // 
+            // deleteBtn
+            // 
+            this.deleteBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.deleteBtn.Location = new System.Drawing.Point(421, 49);
             this.deleteBtn.Margin = new System.Windows.Forms.Padding(4);
             this.deleteBtn.Name = "deleteBtn";

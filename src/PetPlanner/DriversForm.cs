@@ -33,7 +33,7 @@ namespace PetPlanner
 
         #region Methods
 
-        // Mono's grid breaks on its own new row line, so this button adds a driver.
+        // Mono's grid breaks on its own new row line.
         private void newBtn_Click(object sender, EventArgs e)
         {
             PetPlannerDataSet.DriversRow row = Data.DataSet.Drivers.NewDriversRow();

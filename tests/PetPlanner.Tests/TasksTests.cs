@@ -36,7 +36,7 @@ namespace PetPlanner.Tests
             Get<NumericEditBox>(f, "amountTxtBox").Value = 50m;
         }
 
-        // Its message boxes need a timer of their own: Mono's does not tick while running this answer.
+        // A timer of its own answers its message boxes: Mono's is busy with this answer.
         static void Click(TaskForm f, string key)
         {
             using (var timer = new Timer { Interval = 50, Enabled = true })
@@ -77,13 +77,12 @@ namespace PetPlanner.Tests
         }
 
         [Fact]
-        public void J24EditSaveAndNewThenDeleteFromTheForm()
+        public void J24EditSaveAndNewDeleteFromForm()
         {
             int[] ids = Seed("J24", "2033-02-03 09");
             int other = Seed("J24b")[2], count = Id("SELECT COUNT(*) FROM Tasks");
             OnTasks((form, schedule) =>
             {
-                // The change is saved, then Delete drops the new task only.
                 Ui.Answer<TaskForm>(f => { Get<MultiColumnCombo>(f, "driverCmbBox").Value = other; Click(f, "SaveAndNew"); Click(f, "Delete"); });
                 Ui.Answer(DialogResult.Yes);
                 schedule.PerformDoubleClick(schedule.Appointments[ids[3].ToString()]);
@@ -93,7 +92,7 @@ namespace PetPlanner.Tests
         }
 
         [Fact]
-        public void J25DeleteFromTheScheduleKeepsTheMainWindowOpen()
+        public void J25DeleteFromScheduleKeepsMainWindowOpen()
         {
             int[] ids = Seed("J25", "2033-03-04 08");
             OnTasks((form, schedule) =>
@@ -124,8 +123,8 @@ namespace PetPlanner.Tests
         {
             OnTasks((form, schedule) =>
             {
-                Get<Calendar>(form, "tasksCalendar").SelectDate(new DateTime(2033, 5, 6));
-                Assert.Equal(new DateTime(2033, 5, 6), schedule.Date);
+                Get<Calendar>(form, "tasksCalendar").SelectDate(DateTime.Today.AddDays(9));
+                Assert.Equal(DateTime.Today.AddDays(9), schedule.Date);
             });
         }
 
