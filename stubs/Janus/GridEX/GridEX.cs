@@ -507,6 +507,7 @@ namespace Janus.Windows.GridEX
         void CheckRowCount()
         {
             rowCountCheckPending = false;
+            if (IsDisposed) return;
             int count = RecordCount;
             if (count == lastRowCount) return;
             lastRowCount = count;
