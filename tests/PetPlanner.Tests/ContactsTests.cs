@@ -127,7 +127,7 @@ namespace PetPlanner.Tests
         [Fact]
         public void J11DebtFilter()
         {
-            TestDatabase.Execute("INSERT INTO Contacts (FullName) VALUES ('J11 Payer'); INSERT INTO Rooms (RoomNumber) VALUES (611);");
+            TestDatabase.Execute("INSERT INTO Contacts (FullName) VALUES ('J11 Payer'); INSERT INTO Rooms (RoomNumber, RoomName) VALUES (611, '');");
             Add("J11 Debtor");
             TestDatabase.Execute("INSERT INTO Reservations (AnimalID, RoomID, StartDate, EndDate, TotalAmount, Payed) SELECT MAX(AnimalID), (SELECT MAX(RoomID) FROM Rooms), '2030-01-01', '2030-01-02', 12.4, 0 FROM Animals;" +
                 "INSERT INTO Disposals (AnimalID, Date, DisposalType, TotalAmount, Payed) SELECT MAX(AnimalID), '2030-01-03', 'Burial', 62, 1 FROM Animals;" +

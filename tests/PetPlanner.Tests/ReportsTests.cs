@@ -22,7 +22,7 @@ namespace PetPlanner.Tests
             string xml = Globals.Application.DataPath + "PetPlannerReports.xml", loaded = AppDomain.CurrentDomain.BaseDirectory + "PetPlannerReports.xml";
             if (xml != loaded) File.Copy(xml, loaded, true);
             const string animal = "(SELECT MAX(AnimalID) FROM Animals)";
-            TestDatabase.Execute("UPDATE Settings SET CompanyData='Rpt Co'; INSERT INTO Rooms (RoomNumber) VALUES (601);" +
+            TestDatabase.Execute("UPDATE Settings SET CompanyData='Rpt Co'; INSERT INTO Rooms (RoomNumber, RoomName) VALUES (601, '');" +
                 "INSERT INTO Contacts (FullName) VALUES ('Rpt Paid'); INSERT INTO Animals (ContactID) VALUES (last_insert_rowid());" +
                 "INSERT INTO Reservations (AnimalID, RoomID, StartDate, EndDate, Description, Amount, TotalAmount, Payed, PaymentDate) SELECT " + animal +
                 ", (SELECT MAX(RoomID) FROM Rooms), d, d, t, a, a * 1.24, 1, d FROM (SELECT '2034-05-08 00:00:00' d, 'RptStay' t, 100 a UNION SELECT '2034-06-03 00:00:00', 'RptLate', 7);" +
