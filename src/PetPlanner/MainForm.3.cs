@@ -325,36 +325,36 @@ namespace PetPlanner
                 {
                     // The #...# literals are read by DataView filter syntax as invariant-culture
                     // dates, so the strings are built with InvariantInfo and not the user's
-                    // culture. The bounds include both today at 00:00 and tomorrow at 00:00. For
-                    // example, if today is the 10th, rows from the 10th 00:00 up to and including
-                    // the 11th 00:00 match.
-                    string hasArrivalFilter = "StartDate >= #{0}# AND StartDate <= #{1}#";
+                    // culture. The bounds take today from 00:00 up to, not including, tomorrow at
+                    // 00:00. For example, if today is the 10th, rows of the 10th match.
+                    string hasArrivalFilter = "StartDate >= #{0}# AND StartDate < #{1}#";
                     string todayString = DateTime.Today.ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo);
                     string tomorrowString = DateTime.Today.AddDays(1).ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo);
                     string arrivalFilter = String.Format(hasArrivalFilter, todayString, tomorrowString);
                     this.arrivalsBindingSource.Filter = arrivalFilter;
 
-                    string hasDepartureFilter = "EndDate >= #{0}# AND EndDate <= #{1}#";
+                    string hasDepartureFilter = "EndDate >= #{0}# AND EndDate < #{1}#";
                     todayString = DateTime.Today.ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo);
                     tomorrowString = DateTime.Today.AddDays(1).ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo);
                     string departureFilter = String.Format(hasDepartureFilter, todayString, tomorrowString);
                     this.departuresBindingSource.Filter = departureFilter;
+                }
 
-                    // Due tasks are filtered on EndDate inside the same Reservations check as
-                    // arrivals and departures. This means they only get a filter while
-                    // reservations exist.
-                    string hasDueTaskFilter = "EndDate >= #{0}# AND EndDate <= #{1}#";
-                    todayString = DateTime.Today.ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo);
-                    tomorrowString = DateTime.Today.AddDays(1).ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo);
+                // Due tasks are filtered on EndDate, with their own check on the Tasks table.
+                if (Data.DataSet.Tasks.Count > 0)
+                {
+                    string hasDueTaskFilter = "EndDate >= #{0}# AND EndDate < #{1}#";
+                    string todayString = DateTime.Today.ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo);
+                    string tomorrowString = DateTime.Today.AddDays(1).ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo);
                     string dueTaskFilter = String.Format(hasDueTaskFilter, todayString, tomorrowString);
                     this.todayTasksBindingSource.Filter = dueTaskFilter;
                 }
 
-                // Disposals are matched on their single Date column, with the same inclusive
-                // today-to-tomorrow-midnight range.
+                // Disposals are matched on their single Date column, with the same range of
+                // today up to, not including, tomorrow at 00:00.
                 if (Data.DataSet.Disposals.Count > 0)
                 {
-                    string hasDisposalFilter = "Date >= #{0}# AND Date <= #{1}#";
+                    string hasDisposalFilter = "Date >= #{0}# AND Date < #{1}#";
                     string todayString = DateTime.Today.ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo);
                     string tomorrowString = DateTime.Today.AddDays(1).ToString(System.Globalization.DateTimeFormatInfo.InvariantInfo);
                     string disposalFilter = String.Format(hasDisposalFilter, todayString, tomorrowString);

@@ -26,9 +26,11 @@ namespace PetPlanner.Tests
                 "INSERT INTO Contacts (FullName) VALUES ('Rpt Paid'); INSERT INTO Animals (ContactID) VALUES (last_insert_rowid());" +
                 "INSERT INTO Reservations (AnimalID, RoomID, StartDate, EndDate, Description, Amount, TotalAmount, Payed, PaymentDate) SELECT " + animal +
                 ", (SELECT MAX(RoomID) FROM Rooms), d, d, t, a, a * 1.24, 1, d FROM (SELECT '2034-05-08 00:00:00' d, 'RptStay' t, 100 a UNION SELECT '2034-06-03 00:00:00', 'RptLate', 7);" +
+                "INSERT INTO Reservations (AnimalID, RoomID, StartDate, EndDate, Description, Amount, TotalAmount, Payed, PaymentDate) SELECT " + animal + ", MAX(RoomID), '2034-04-28 00:00:00', '2034-04-28 00:00:00', 'RptEarly', 10, 12.4, 1, '2034-05-02 00:00:00' FROM Rooms;" +
                 "INSERT INTO Tasks (AnimalID, StartDate, EndDate, TaskType, Amount, TotalAmount, Payed, PaymentDate) VALUES (" + animal + ", '2034-05-12 10:00:00', '2034-05-12 11:00:00', 'Appointment', 20, 24.8, 1, '2034-05-12 00:00:00');" +
                 "INSERT INTO Contacts (FullName) VALUES ('Rpt Debtor'); INSERT INTO Animals (ContactID) VALUES (last_insert_rowid());" +
-                "INSERT INTO Disposals (AnimalID, Date, DisposalType, Amount, TotalAmount, Payed) VALUES (" + animal + ", '2034-05-15 00:00:00', 'Burial', 50, 62, 0);");
+                "INSERT INTO Disposals (AnimalID, Date, DisposalType, Amount, TotalAmount, Payed) VALUES (" + animal + ", '2034-05-15 00:00:00', 'Burial', 50, 62, 0);" +
+                "INSERT INTO Tasks (AnimalID, StartDate, EndDate, TaskType, Amount, TotalAmount, Payed) VALUES (" + animal + ", '2034-05-31 10:00:00', '2034-05-31 11:00:00', 'Appointment', 30, 37.2, 0);");
         }
 
         static string Temp(string ext) => TestDatabase.Folder + Guid.NewGuid().ToString("N") + "." + ext;
@@ -96,15 +98,16 @@ namespace PetPlanner.Tests
                 string path = Temp(type);
                 Pick(type + "Rad", Save(path));
                 item.PerformClick();
-                foreach (string s in new[] { N(124), N(24.8m), N(148.8m), "Rpt Co" }) Assert.Contains(s, File.ReadAllText(path));
+                foreach (string s in new[] { N(124), N(24.8m), N(161.2m), "Rpt Co" }) Assert.Contains(s, File.ReadAllText(path));
             }
         });
 
         [Fact]
-        public void DebtsReportShowsOnlyTheUnpaidDisposal() => Ui.Run(() =>
+        public void DebtsReportShowsOnlyTheUnpaidRowsToTheLastDaysTask() => Ui.Run(() =>
         {
             string html = Html(true, "");
             Assert.Contains("Rpt Debtor</td><td>" + N(50), html);
+            Assert.Contains("Rpt Debtor</td><td>" + N(30), html);
             Assert.DoesNotContain("Rpt Paid", html);
         });
 
@@ -136,12 +139,12 @@ namespace PetPlanner.Tests
         });
 
         [Fact]
-        public void PeriodGroupsDetailsAndCompanyDataFollowTheOptions() => Ui.Run(() =>
+        public void PeriodGroupsByPaymentDateDetailsAndCompanyDataFollowTheOptions() => Ui.Run(() =>
         {
             string year = Html(false, "yearlyGroupChkBox"), month = Html(false, "monthlyGroupChkBox hideDetailsChkBox");
-            foreach (string s in new[] { "RptStay", "Έτος 2034", "Σύνολο έτους 2034: " + N(148.8m) }) Assert.Contains(s, year);
-            Assert.Contains("Σύνολο μήνα 05/2034: " + N(148.8m), month);
-            Assert.False(year.Contains("RptLate") || month.Contains("Μήνας") || month.Contains("RptStay"));
+            foreach (string s in new[] { "RptStay", "Έτος 2034", "RptEarly", "Σύνολο έτους 2034: " + N(161.2m) }) Assert.Contains(s, year);
+            Assert.Contains("Σύνολο μήνα 05/2034: " + N(161.2m), month);
+            Assert.False(year.Contains("RptLate") || month.Contains("Μήνας") || month.Contains("RptStay") || month.Contains("04/2034"));
             bool data = Settings.Default.PrintCompanyDataOnReports, logo = Settings.Default.PrintLogoOnReports;
             try
             {

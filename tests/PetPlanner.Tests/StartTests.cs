@@ -55,6 +55,37 @@ namespace PetPlanner.Tests
         }
 
         [Fact]
+        public void TodayShowsOnlyTodaysRowsWithOrWithoutReservations()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + "/";
+            string days = "(SELECT 'Today' n, '" + DateTime.Today.ToString("yyyy-MM-dd") + "' d UNION SELECT 'Tomorrow', '" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + "') ON AnimalName = n";
+            Directory.CreateDirectory(folder);
+            TestDatabase.Make(folder);
+            TestDatabase.Execute("INSERT INTO Rooms (RoomNumber, RoomName) VALUES (1, ''); INSERT INTO Contacts (FullName) VALUES ('Day Contact');" +
+                "INSERT INTO Animals (ContactID, AnimalName) SELECT last_insert_rowid(), 'Today' UNION SELECT last_insert_rowid(), 'Tomorrow';" +
+                "INSERT INTO Tasks (AnimalID, StartDate, EndDate, TaskType) SELECT AnimalID, d || ' 10:00:00', d || ' 10:30:00', 'Appointment' FROM Animals JOIN " + days + ";" +
+                "INSERT INTO Disposals (AnimalID, Date, DisposalType) SELECT AnimalID, d || ' 00:00:00', 'Burial' FROM Animals JOIN " + days, folder);
+            Ui.Run(() =>
+            {
+                Data.DatabaseFilePath = folder;
+                try
+                {
+                    using (MainForm form = FormParts.ShowMainForm())
+                    {
+                        Assert.Equal(new object[] { "Today" }, FormParts.Shown(form, "todayTasksGrid", "AnimalName"));
+                        Assert.Equal(new object[] { "Today" }, FormParts.Shown(form, "todayDisposalsGrid", "AnimalName"));
+                        TestDatabase.Execute("INSERT INTO Reservations (AnimalID, RoomID, StartDate, EndDate) SELECT AnimalID, 1, d || ' 00:00:00', d || ' 00:00:00' FROM Animals JOIN " + days, folder);
+                        FormParts.Press(form, "refreshDataCommand");
+                        Assert.Equal(new object[] { "Today" }, FormParts.Shown(form, "arrivalsGrid", "AnimalName"));
+                        Assert.Equal(new object[] { "Today" }, FormParts.Shown(form, "departuresGrid", "AnimalName"));
+                        form.Close();
+                    }
+                }
+                finally { Data.DatabaseFilePath = TestDatabase.Folder; Data.GetAllData(); }
+            });
+        }
+
+        [Fact]
         public void ExpiredLicenceShowsMessageAndRefusesToStart()
         {
             Ui.Run(() =>

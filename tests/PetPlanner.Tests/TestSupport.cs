@@ -79,10 +79,11 @@ namespace PetPlanner.Tests
             answers.Enqueue(f => action((T)f));
         }
 
-        /// <summary>Lets shown (modeless) forms process their pending messages.</summary>
+        /// <summary>Lets shown (modeless) forms process their pending messages, then go idle as a message loop does.</summary>
         public static void Pump()
         {
             for (int i = 0; i < 5; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(10); }
+            System.Windows.Forms.Application.RaiseIdle(EventArgs.Empty);
         }
 
         // Dialogs whose answer is running (it may open a nested dialog, answered by the next tick).
@@ -131,18 +132,18 @@ namespace PetPlanner.Tests
             }
         }
 
-        public static object Scalar(string sql)
+        public static object Scalar(string sql, string folder = null)
         {
-            using (var connection = new SqliteConnection("Data Source=" + Folder + "PetPlanner.mdb"))
+            using (var connection = new SqliteConnection("Data Source=" + (folder ?? Folder) + "PetPlanner.mdb"))
             {
                 connection.Open();
                 using (var command = new SqliteCommand(sql, connection)) return command.ExecuteScalar();
             }
         }
 
-        public static void Execute(string sql)
+        public static void Execute(string sql, string folder = null)
         {
-            Scalar(sql);
+            Scalar(sql, folder);
         }
     }
 }

@@ -732,7 +732,7 @@ namespace PetPlanner.Reporting
 
             //Prepare Reservations
             DataTable reservations = new DataView(PetPlanner.Data.DataSet.Reservations,
-                "Payed=0 AND Amount>0 AND StartDate >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND StartDate <= #" + toDate.ToString("MM/dd/yyyy") + "#",
+                "Payed=0 AND Amount>0 AND StartDate >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND StartDate < #" + toDate.AddDays(1).ToString("MM/dd/yyyy") + "#",
                 "", DataViewRowState.CurrentRows).ToTable();
             foreach (DataRow reservation in reservations.Rows)
             {
@@ -752,7 +752,7 @@ namespace PetPlanner.Reporting
 
             //Prepare Disposals
             DataTable disposals = new DataView(PetPlanner.Data.DataSet.Disposals,
-                "Payed=0 AND Amount>0 AND [Date] >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND [Date] <= #" + toDate.ToString("MM/dd/yyyy") + "#",
+                "Payed=0 AND Amount>0 AND [Date] >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND [Date] < #" + toDate.AddDays(1).ToString("MM/dd/yyyy") + "#",
                 "", DataViewRowState.CurrentRows).ToTable();
             foreach (DataRow disposal in disposals.Rows)
             {
@@ -772,7 +772,7 @@ namespace PetPlanner.Reporting
 
             //Prepare Tasks
             DataTable tasks = new DataView(Data.DataSet.Tasks,
-                "Payed=0 AND Amount>0 AND StartDate >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND StartDate <= #" + toDate.ToString("MM/dd/yyyy") + "#",
+                "Payed=0 AND Amount>0 AND StartDate >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND StartDate < #" + toDate.AddDays(1).ToString("MM/dd/yyyy") + "#",
                 "", DataViewRowState.CurrentRows).ToTable();
             foreach (DataRow task in tasks.Rows)
             {
