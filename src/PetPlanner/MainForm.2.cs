@@ -118,9 +118,14 @@ namespace PetPlanner
 								EditContact(selectedContactRow.ContactID);
 								break;
 
-							case "ContactAnimals":
+							case "ContactsAnimals":
+							case "VeterinariansAnimals":
 								DataRowView selectedAnimalDataRowView = row.DataRow as DataRowView;
 								PetPlannerDataSet.AnimalsRow selectedAnimalRow = (selectedAnimalDataRowView.Row as PetPlannerDataSet.AnimalsRow);
+								AnimalForm animalForm = new AnimalForm(selectedAnimalRow.AnimalID, selectedAnimalRow.ContactID);
+								animalForm.SaveMode = SaveMode.FullSave;
+								animalForm.ShowDialog(this);
+								animalForm.Dispose();
 								break;
 
 							case "Veterinarians":
@@ -297,8 +302,8 @@ namespace PetPlanner
 									{
 										editCommand.Enabled = true;
 										editVeterinarianCommand.Enabled = true;
-										deleteCommand.Enabled = true;
-										deleteVeterinarianCommand.Enabled = true;
+										deleteCommand.Enabled = false;
+										deleteVeterinarianCommand.Enabled = false;
 									}
 								}
 							}

@@ -42,6 +42,14 @@ namespace PetPlanner.Tests
                 .Invoke(grid, new object[] { Part<DataGridView>(grid, "rootGrid"), new DataGridViewCellEventArgs(0, 0) });
         }
 
+        // A click on the first row under the grid's selected row, as the user selects it.
+        static void ClickChild(GridEX grid)
+        {
+            DataGridView child = Part<DataGridView>(grid, "childGrid");
+            child.CurrentCell = child.Rows[0].Cells[0];
+            typeof(GridEX).GetMethod("Grid_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { child, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+        }
+
         static object Child(GridEX grid) { return ((DataRowView)Part<DataGridView>(grid, "childGrid").Rows[0].DataBoundItem)["AnimalName"]; }
 
         static void Item(MainForm form, string key, string bar = "contactsExplorerBar")
@@ -212,6 +220,37 @@ namespace PetPlanner.Tests
                 Assert.Equal(0L, Count("Veterinarians WHERE FullName='J14N'"));
                 Item(form, "VeterinariansWithAnimalsView", "veterinariansExplorerBar");
                 Assert.Equal("J14", Child(Pick(form, "veterinariansGrid", "J14 Vet")));
+            }, "veterinariansNavigationPanel");
+        }
+
+        [Fact]
+        public void J13AnimalRowOfContactsWithAnimalsIsEdited()
+        {
+            Add("J13 Child");
+            Run(form =>
+            {
+                Item(form, "ContactsWithAnimalsView");
+                ClickChild(Pick(form, "contactsGrid", "J13 Child"));
+                Answer<AnimalForm>(f => { Set(f, "colorTxtBox", "J13 Child"); Click(f, "okBtn"); });
+                FormParts.Press(form, "editCommand");
+                Item(form, "SimpleContactsView");
+                Assert.Equal(1L, Count("Animals WHERE Color='J13 Child'"));
+            });
+        }
+
+        [Fact]
+        public void J14AnimalRowOfVeterinariansWithAnimalsIsEditedNotDeleted()
+        {
+            int animal = Add("J14 Child");
+            TestDatabase.Execute("INSERT INTO Veterinarians (FullName) VALUES ('J14 Child Vet'); UPDATE Animals SET VeterinarianID=last_insert_rowid() WHERE AnimalID=" + animal);
+            Run(form =>
+            {
+                Item(form, "VeterinariansWithAnimalsView", "veterinariansExplorerBar");
+                ClickChild(Pick(form, "veterinariansGrid", "J14 Child Vet"));
+                Assert.False(Part<Janus.Windows.Ribbon.ButtonCommand>(form, "deleteCommand").Enabled || Part<Janus.Windows.Ribbon.ButtonCommand>(form, "deleteVeterinarianCommand").Enabled);
+                Answer<AnimalForm>(f => { Set(f, "colorTxtBox", "J14 Child"); Click(f, "okBtn"); });
+                FormParts.Press(form, "editVeterinarianCommand");
+                Assert.Equal(1L, Count("Animals WHERE Color='J14 Child'"));
             }, "veterinariansNavigationPanel");
         }
 
