@@ -23,16 +23,7 @@ namespace PetPlanner
             try
             {
                 int reservationID = int.Parse(e.Item.GetValue("ReservationID").ToString());
-                int itemRoomID = int.Parse(e.Item.GetValue("RoomID").ToString());
                 int proposedRoomID = int.Parse(e.ProposedGroupRow.Value.ToString());
-
-                // A drop onto the reservation's own room is cancelled here, so the overlap check
-                // below only runs when the room changes.
-                if (itemRoomID == proposedRoomID)
-                {
-                    e.Cancel = true;
-                    return;
-                }
 
                 // The dropped reservation is widened to whole days, from 00:00 on its start day to
                 // 23:59:59 on its end day. This is the same range ItemDropped applies, so the

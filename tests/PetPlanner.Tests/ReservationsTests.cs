@@ -169,13 +169,31 @@ public class ReservationsTests
     });
 
     [Fact]
-    public void DropRefusesOverlapSnapsDays()
+    public void TimelineSelectionIsEditedAndDeleted()
     {
-        int busy = Seed(1543, D(3, 12))[1];
-        Run(Seed(1541, D(3, 10), 3), TL, (m, s) =>
+        int other = Seed(1611, D(6, 1))[0];
+        Run(Seed(1613, D(6, 10)), TL, (m, s) =>
         {
-            Drop(m, s[0], D(3, 11), busy);
-            Assert.Equal(new[] { R.ReservationOverlappingMessage }, Ui.Messages);
+            G<TimeLine>(m, "reservationsTimeLine").GetItem(Data.DataSet.Reservations.First(x => Equals(x["AnimalID"], s[0]))).Selected = true;
+            P(m, "edit", Fill(0, 200));
+            Assert.EndsWith(" 248", Stay(s[0]));
+            Ui.Answer(DialogResult.Yes);
+            P(m, "delete");
+            Assert.Equal("", Stay(s[0]));
+            Assert.NotEqual("", Stay(other));
+        });
+    }
+
+    [Fact]
+    public void DropRefusesOverlapInAnyRoomSnapsDays()
+    {
+        int[] busy = Seed(1543, D(3, 12)), stay = Seed(1541, D(3, 10), 3);
+        TestDatabase.Execute($"INSERT INTO Reservations (AnimalID, RoomID, StartDate, EndDate, TotalAmount) VALUES ({busy[0]}, {stay[1]}, '2032-03-25 00:00:00', '2032-03-26 23:59:59', 0)");
+        Run(stay, TL, (m, s) =>
+        {
+            Drop(m, s[0], D(3, 11), busy[1]);
+            Drop(m, s[0], D(3, 24), s[1]);
+            Assert.Equal(new[] { R.ReservationOverlappingMessage, R.ReservationOverlappingMessage }, Ui.Messages);
             Assert.StartsWith(s[1] + " 2032-03-10 ", Stay(s[0]));
             Drop(m, s[0], D(3, 20).AddHours(14), s[1]);
             Assert.Equal(s[1] + " 2032-03-20 00:00:00 2032-03-22 23:59:59 0", Stay(s[0]));
