@@ -135,14 +135,16 @@ public class SettingsTests
     });
 
     [Fact]
-    public void J39FailedRestoreLogged() => With(f =>
+    public void J39FailedBackupAndRestoreLogged() => With(f =>
     {
         string log = AppDomain.CurrentDomain.BaseDirectory + "PetPlannerExceptions.txt";
-        long size = File.Exists(log) ? new FileInfo(log).Length : 0;
+        string before = File.Exists(log) ? File.ReadAllText(log) : "";
         Reset();
+        Fill<BackupForm>(f, "backupCommand", "backupFolderTxtBox", Dir() + "none", "backupBtn");
         Fill<BackupForm>(f, "backupCommand", "restoreFileTxtBox", Dir() + "none.mdb", "restoreBtn");
         Assert.Contains(FileNotExistsMessage, Messages);
-        Assert.True(new FileInfo(log).Length > size);
+        string added = File.ReadAllText(log).Substring(before.Length);
+        Assert.True(added.Contains("ERROR: " + FolderNotExistsMessage) && added.Contains("ERROR: " + FileNotExistsMessage));
     });
 
     [Fact]

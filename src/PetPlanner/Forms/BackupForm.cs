@@ -47,6 +47,7 @@ namespace PetPlanner.Forms
             {
                 // The operator's own messages (a missing folder) are shown as they are.
                 MessageBox.Show(ex.Message, Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ExceptionHandler.RecordException(ex);
             }
             finally
             {
