@@ -376,7 +376,9 @@ namespace PetPlanner
 					// selection.
 					if (!tasksPanel.Closed && !tasksSchedulePanel.Closed && tasksSchedule.SelectedAppointments.Count == 1 && tasksSchedule.Focused)
 					{
+						editCommand.Enabled = true;
 						editTaskCommand.Enabled = true;
+						deleteCommand.Enabled = true;
 						deleteTaskCommand.Enabled = true;
 					}
 				}

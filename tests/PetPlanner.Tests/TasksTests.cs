@@ -92,17 +92,43 @@ namespace PetPlanner.Tests
         }
 
         [Fact]
-        public void J25DeleteFromScheduleKeepsMainWindowOpen()
+        public void J25RibbonDeleteFromScheduleKeepsMainWindowOpen()
         {
             int[] ids = Seed("J25", "2033-03-04 08");
             OnTasks((form, schedule) =>
             {
                 schedule.SelectAppointment(schedule.Appointments[ids[3].ToString()]);
                 schedule.Focus();
-                Handle(form, "tasksSchedule_MouseDown", schedule, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                Handle(form, "tasksSchedule_MouseDown", schedule, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Ui.Answer(DialogResult.Yes);
-                FormParts.Press(form, "deleteTaskCommand");
+                FormParts.Press(form, "deleteCommand");
                 Assert.Equal(0, Id("SELECT COUNT(*) FROM Tasks WHERE TaskID=" + ids[3]));
+            });
+        }
+
+        [Fact]
+        public void J24SaveAndNewTodaysDeleteAndDownKeyLeaveNoError()
+        {
+            int[] ids = Seed("J24c", DateTime.Today.ToString("yyyy-MM-dd 07"));
+            int today = Seed("J24d", DateTime.Today.ToString("yyyy-MM-dd 08"))[3];
+            Seed("J24e", DateTime.Today.ToString("yyyy-MM-dd 09"));
+            OnTasks((form, schedule) =>
+            {
+                Ui.Answer<TaskForm>(f => { Click(f, "SaveAndNew"); Fill(f, ids, ids[1], "Other", 30); Click(f, "SaveAndClose"); });
+                schedule.PerformDoubleClick(schedule.Appointments[ids[3].ToString()]);
+                FormParts.Navigate(form, "introNavigationPanel");
+                var grid = Get<GridEX>(form, "todayTasksGrid");
+                var rows = Get<DataGridView>(grid, "rootGrid");
+                rows.CurrentCell = rows.Rows.Cast<DataGridViewRow>().First(r => ((System.Data.DataRowView)r.DataBoundItem)["TaskID"].Equals(ids[3])).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Ui.Reset();
+                Ui.Answer<TaskForm>(f => Click(f, "Delete"));
+                Ui.Answer(DialogResult.Yes);
+                Handle(form, "todayTasksGrid_RowDoubleClick", grid, new RowActionEventArgs(grid.GetRow()));
+                rows.CurrentCell = rows.Rows[0].Cells[rows.CurrentCell.ColumnIndex];
+                typeof(DataGridView).GetMethod("ProcessDownKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { Keys.Down });
+                FormParts.Navigate(form, "tasksNavigationPanel");
+                Assert.Equal(new[] { Properties.Resources.DeleteDataConfirmationMessage }, Ui.Messages);
+                Assert.Contains(today, FormParts.Shown(form, "todayTasksGrid", "TaskID"));
             });
         }
 

@@ -538,6 +538,8 @@ namespace Janus.Windows.GridEX
                 AllowUserToOrderColumns = true,
                 BackgroundColor = SystemColors.Window,
                 RowHeadersVisible = false,
+                // Room for one whole row: with none shown, Mono's DataGridView fails on moving past the first row.
+                MinimumSize = new Size(0, 50),
             };
             g.Enter += (s, e) => activeGrid = g;
             g.SelectionChanged += (s, e) => { if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty); };
