@@ -81,7 +81,6 @@ namespace PetPlanner
             if (disposalRow == null)
             {
                 this.contactIDCmbBox.SelectedIndex = -1;
-                this.contactIDCmbBox.SelectedIndex = -1;
                 this.dateDtPick.Value = DateTime.Now;
                 this.dateDtPick.Checked = true;
                 this.disposalTypeCmbBox.SelectedIndex = -1;
@@ -261,7 +260,6 @@ namespace PetPlanner
                 {
                     this.animalsBindingSource.Filter = "ContactID=-100";
                 }
-                this.animalIDCmbBox.SelectedIndex = -1;
                 this.animalIDCmbBox.SelectedIndex = -1;
             }
             catch (Exception ex)

@@ -241,7 +241,6 @@ namespace PetPlanner
             public DataColumn DebtColumn { get { return Columns["Debt"]; } }
             public ContactsRow NewContactsRow() { return (ContactsRow)NewRow(); }
             public void AddContactsRow(ContactsRow row) { Rows.Add(row); }
-            public void RemoveContactsRow(ContactsRow row) { Rows.Remove(row); }
             public ContactsRow FindByContactID(int contactID) { return FindByKey(contactID); }
             protected override DataTable CreateInstance() { return new ContactsDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ContactsRow(builder); }
@@ -260,7 +259,6 @@ namespace PetPlanner
             public string Email { get { return Get<string>("Email"); } set { this["Email"] = value; } }
             public string Notes { get { return Get<string>("Notes"); } set { this["Notes"] = value; } }
             public bool IsNotesNull() { return IsNull("Notes"); }
-            public decimal Debt { get { return Get<decimal>("Debt"); } }
         }
 
         /// <summary>The Animals table: the customers' animals.</summary>
@@ -297,7 +295,6 @@ namespace PetPlanner
             public DataColumn DebtColumn { get { return Columns["Debt"]; } }
             public AnimalsRow NewAnimalsRow() { return (AnimalsRow)NewRow(); }
             public void AddAnimalsRow(AnimalsRow row) { Rows.Add(row); }
-            public void RemoveAnimalsRow(AnimalsRow row) { Rows.Remove(row); }
             public AnimalsRow FindByAnimalID(int animalID) { return FindByKey(animalID); }
             protected override DataTable CreateInstance() { return new AnimalsDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new AnimalsRow(builder); }
@@ -310,20 +307,12 @@ namespace PetPlanner
             public int AnimalID { get { return Get<int>("AnimalID"); } set { this["AnimalID"] = value; } }
             public int ContactID { get { return Get<int>("ContactID"); } set { this["ContactID"] = value; } }
             public string AnimalName { get { return Get<string>("AnimalName"); } set { this["AnimalName"] = value; } }
-            public int AnimalTypeID { get { return Get<int>("AnimalTypeID"); } set { this["AnimalTypeID"] = value; } }
-            public int BreedID { get { return Get<int>("BreedID"); } set { this["BreedID"] = value; } }
             public int VeterinarianID { get { return Get<int>("VeterinarianID"); } set { this["VeterinarianID"] = value; } }
             public string Color { get { return Get<string>("Color"); } set { this["Color"] = value; } }
             public string Notes { get { return Get<string>("Notes"); } set { this["Notes"] = value; } }
             public bool IsNotesNull() { return IsNull("Notes"); }
             public string ContactFullName { get { return Get<string>("ContactFullName"); } }
-            public string TypeName { get { return Get<string>("TypeName"); } }
-            public string BreedName { get { return Get<string>("BreedName"); } }
-            public string VeterinarianFullName { get { return Get<string>("VeterinarianFullName"); } }
-            public decimal Debt { get { return Get<decimal>("Debt"); } }
             public ContactsRow ContactsRow { get { return (ContactsRow)GetParentRow("ContactsAnimals"); } set { SetParentRow(value, Table.ParentRelations["ContactsAnimals"]); } }
-            public AnimalTypesRow AnimalTypesRow { get { return (AnimalTypesRow)GetParentRow("AnimalTypesAnimals"); } set { SetParentRow(value, Table.ParentRelations["AnimalTypesAnimals"]); } }
-            public BreedsRow BreedsRow { get { return (BreedsRow)GetParentRow("BreedsAnimals"); } set { SetParentRow(value, Table.ParentRelations["BreedsAnimals"]); } }
             public VeterinariansRow VeterinariansRow { get { return (VeterinariansRow)GetParentRow("VeterinariansAnimals"); } set { SetParentRow(value, Table.ParentRelations["VeterinariansAnimals"]); } }
         }
 
@@ -337,10 +326,6 @@ namespace PetPlanner
             }
             public DataColumn AnimalTypeIDColumn { get { return Columns["AnimalTypeID"]; } }
             public DataColumn TypeNameColumn { get { return Columns["TypeName"]; } }
-            public AnimalTypesRow NewAnimalTypesRow() { return (AnimalTypesRow)NewRow(); }
-            public void AddAnimalTypesRow(AnimalTypesRow row) { Rows.Add(row); }
-            public void RemoveAnimalTypesRow(AnimalTypesRow row) { Rows.Remove(row); }
-            public AnimalTypesRow FindByAnimalTypeID(int animalTypeID) { return FindByKey(animalTypeID); }
             protected override DataTable CreateInstance() { return new AnimalTypesDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new AnimalTypesRow(builder); }
         }
@@ -349,8 +334,6 @@ namespace PetPlanner
         public partial class AnimalTypesRow : TypedRow
         {
             internal AnimalTypesRow(DataRowBuilder builder) : base(builder) { }
-            public int AnimalTypeID { get { return Get<int>("AnimalTypeID"); } set { this["AnimalTypeID"] = value; } }
-            public string TypeName { get { return Get<string>("TypeName"); } set { this["TypeName"] = value; } }
         }
 
         /// <summary>The Breeds table: breeds of each kind.</summary>
@@ -365,10 +348,6 @@ namespace PetPlanner
             public DataColumn BreedIDColumn { get { return Columns["BreedID"]; } }
             public DataColumn AnimalTypeIDColumn { get { return Columns["AnimalTypeID"]; } }
             public DataColumn BreedNameColumn { get { return Columns["BreedName"]; } }
-            public BreedsRow NewBreedsRow() { return (BreedsRow)NewRow(); }
-            public void AddBreedsRow(BreedsRow row) { Rows.Add(row); }
-            public void RemoveBreedsRow(BreedsRow row) { Rows.Remove(row); }
-            public BreedsRow FindByBreedID(int breedID) { return FindByKey(breedID); }
             protected override DataTable CreateInstance() { return new BreedsDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new BreedsRow(builder); }
         }
@@ -377,10 +356,6 @@ namespace PetPlanner
         public partial class BreedsRow : TypedRow
         {
             internal BreedsRow(DataRowBuilder builder) : base(builder) { }
-            public int BreedID { get { return Get<int>("BreedID"); } set { this["BreedID"] = value; } }
-            public int AnimalTypeID { get { return Get<int>("AnimalTypeID"); } set { this["AnimalTypeID"] = value; } }
-            public string BreedName { get { return Get<string>("BreedName"); } set { this["BreedName"] = value; } }
-            public AnimalTypesRow AnimalTypesRow { get { return (AnimalTypesRow)GetParentRow("AnimalTypesBreeds"); } set { SetParentRow(value, Table.ParentRelations["AnimalTypesBreeds"]); } }
         }
 
         /// <summary>The Veterinarians table: veterinarians.</summary>
@@ -400,7 +375,6 @@ namespace PetPlanner
             public DataColumn NotesColumn { get { return Columns["Notes"]; } }
             public VeterinariansRow NewVeterinariansRow() { return (VeterinariansRow)NewRow(); }
             public void AddVeterinariansRow(VeterinariansRow row) { Rows.Add(row); }
-            public void RemoveVeterinariansRow(VeterinariansRow row) { Rows.Remove(row); }
             public VeterinariansRow FindByVeterinarianID(int veterinarianID) { return FindByKey(veterinarianID); }
             protected override DataTable CreateInstance() { return new VeterinariansDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new VeterinariansRow(builder); }
@@ -451,7 +425,6 @@ namespace PetPlanner
             public DataColumn DebtColumn { get { return Columns["Debt"]; } }
             public ReservationsRow NewReservationsRow() { return (ReservationsRow)NewRow(); }
             public void AddReservationsRow(ReservationsRow row) { Rows.Add(row); }
-            public void RemoveReservationsRow(ReservationsRow row) { Rows.Remove(row); }
             public ReservationsRow FindByReservationID(int reservationID) { return FindByKey(reservationID); }
             protected override DataTable CreateInstance() { return new ReservationsDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ReservationsRow(builder); }
@@ -484,11 +457,6 @@ namespace PetPlanner
             public void SetPaymentDateNull() { this["PaymentDate"] = DBNull.Value; }
             public string PaymentType { get { return Get<string>("PaymentType"); } set { this["PaymentType"] = value; } }
             public bool IsPaymentTypeNull() { return IsNull("PaymentType"); }
-            public string ContactFullName { get { return Get<string>("ContactFullName"); } }
-            public string AnimalName { get { return Get<string>("AnimalName"); } }
-            public string RoomName { get { return Get<string>("RoomName"); } }
-            public bool IsRoomNameNull() { return IsNull("RoomName"); }
-            public decimal Debt { get { return Get<decimal>("Debt"); } }
             public AnimalsRow AnimalsRow { get { return (AnimalsRow)GetParentRow("AnimalsReservations"); } set { SetParentRow(value, Table.ParentRelations["AnimalsReservations"]); } }
             public RoomsRow RoomsRow { get { return (RoomsRow)GetParentRow("RoomsReservations"); } set { SetParentRow(value, Table.ParentRelations["RoomsReservations"]); } }
         }
@@ -503,10 +471,6 @@ namespace PetPlanner
                 AddColumn("CompanyData", typeof(string));
                 AddColumn("Logo", typeof(byte[]));
             }
-            public SettingsRow NewSettingsRow() { return (SettingsRow)NewRow(); }
-            public void AddSettingsRow(SettingsRow row) { Rows.Add(row); }
-            public void RemoveSettingsRow(SettingsRow row) { Rows.Remove(row); }
-            public SettingsRow FindBySettingID(int settingID) { return FindByKey(settingID); }
             protected override DataTable CreateInstance() { return new SettingsDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new SettingsRow(builder); }
         }
@@ -515,11 +479,8 @@ namespace PetPlanner
         public partial class SettingsRow : TypedRow
         {
             internal SettingsRow(DataRowBuilder builder) : base(builder) { }
-            public int SettingID { get { return Get<int>("SettingID"); } set { this["SettingID"] = value; } }
             public double Vat { get { return Get<double>("Vat"); } set { this["Vat"] = value; } }
             public bool IsVatNull() { return IsNull("Vat"); }
-            public string CompanyData { get { return Get<string>("CompanyData"); } set { this["CompanyData"] = value; } }
-            public byte[] Logo { get { return Get<byte[]>("Logo"); } set { this["Logo"] = value; } }
             public bool IsLogoNull() { return IsNull("Logo"); }
         }
 
@@ -554,7 +515,6 @@ namespace PetPlanner
             public DataColumn DebtColumn { get { return Columns["Debt"]; } }
             public DisposalsRow NewDisposalsRow() { return (DisposalsRow)NewRow(); }
             public void AddDisposalsRow(DisposalsRow row) { Rows.Add(row); }
-            public void RemoveDisposalsRow(DisposalsRow row) { Rows.Remove(row); }
             public DisposalsRow FindByDisposalID(int disposalID) { return FindByKey(disposalID); }
             protected override DataTable CreateInstance() { return new DisposalsDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new DisposalsRow(builder); }
@@ -587,10 +547,6 @@ namespace PetPlanner
             public void SetPaymentDateNull() { this["PaymentDate"] = DBNull.Value; }
             public string PaymentType { get { return Get<string>("PaymentType"); } set { this["PaymentType"] = value; } }
             public bool IsPaymentTypeNull() { return IsNull("PaymentType"); }
-            public string DisposalTypeDescription { get { return Get<string>("DisposalTypeDescription"); } }
-            public string ContactFullName { get { return Get<string>("ContactFullName"); } }
-            public string AnimalName { get { return Get<string>("AnimalName"); } }
-            public decimal Debt { get { return Get<decimal>("Debt"); } }
             public AnimalsRow AnimalsRow { get { return (AnimalsRow)GetParentRow("AnimalsDisposals"); } set { SetParentRow(value, Table.ParentRelations["AnimalsDisposals"]); } }
         }
 
@@ -628,10 +584,6 @@ namespace PetPlanner
             public DataColumn AnimalNameColumn { get { return Columns["AnimalName"]; } }
             public DataColumn DriverFullNameColumn { get { return Columns["DriverFullName"]; } }
             public DataColumn DebtColumn { get { return Columns["Debt"]; } }
-            public TasksRow NewTasksRow() { return (TasksRow)NewRow(); }
-            public void AddTasksRow(TasksRow row) { Rows.Add(row); }
-            public void RemoveTasksRow(TasksRow row) { Rows.Remove(row); }
-            public TasksRow FindByTaskID(int taskID) { return FindByKey(taskID); }
             protected override DataTable CreateInstance() { return new TasksDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new TasksRow(builder); }
         }
@@ -649,7 +601,6 @@ namespace PetPlanner
             public bool IsStartDateNull() { return IsNull("StartDate"); }
             public DateTime EndDate { get { return Get<DateTime>("EndDate"); } set { this["EndDate"] = value; } }
             public bool IsEndDateNull() { return IsNull("EndDate"); }
-            public string TaskType { get { return Get<string>("TaskType"); } set { this["TaskType"] = value; } }
             public string Description { get { return Get<string>("Description"); } set { this["Description"] = value; } }
             public bool IsDescriptionNull() { return IsNull("Description"); }
             public string Notes { get { return Get<string>("Notes"); } set { this["Notes"] = value; } }
@@ -666,11 +617,6 @@ namespace PetPlanner
             public void SetPaymentDateNull() { this["PaymentDate"] = DBNull.Value; }
             public string PaymentType { get { return Get<string>("PaymentType"); } set { this["PaymentType"] = value; } }
             public bool IsPaymentTypeNull() { return IsNull("PaymentType"); }
-            public string TaskTypeDescription { get { return Get<string>("TaskTypeDescription"); } }
-            public string ContactFullName { get { return Get<string>("ContactFullName"); } }
-            public string AnimalName { get { return Get<string>("AnimalName"); } }
-            public string DriverFullName { get { return Get<string>("DriverFullName"); } }
-            public decimal Debt { get { return Get<decimal>("Debt"); } }
             public AnimalsRow AnimalsRow { get { return (AnimalsRow)GetParentRow("AnimalsTasks"); } set { SetParentRow(value, Table.ParentRelations["AnimalsTasks"]); } }
             public DriversRow DriversRow { get { return (DriversRow)GetParentRow("DriversTasks"); } set { SetParentRow(value, Table.ParentRelations["DriversTasks"]); } }
         }
@@ -687,8 +633,6 @@ namespace PetPlanner
             public DataColumn DriverFullNameColumn { get { return Columns["DriverFullName"]; } }
             public DriversRow NewDriversRow() { return (DriversRow)NewRow(); }
             public void AddDriversRow(DriversRow row) { Rows.Add(row); }
-            public void RemoveDriversRow(DriversRow row) { Rows.Remove(row); }
-            public DriversRow FindByDriverID(int driverID) { return FindByKey(driverID); }
             protected override DataTable CreateInstance() { return new DriversDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new DriversRow(builder); }
         }
@@ -714,7 +658,6 @@ namespace PetPlanner
             public DataColumn RoomNameColumn { get { return Columns["RoomName"]; } }
             public RoomsRow NewRoomsRow() { return (RoomsRow)NewRow(); }
             public void AddRoomsRow(RoomsRow row) { Rows.Add(row); }
-            public void RemoveRoomsRow(RoomsRow row) { Rows.Remove(row); }
             public RoomsRow FindByRoomID(int roomID) { return FindByKey(roomID); }
             protected override DataTable CreateInstance() { return new RoomsDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new RoomsRow(builder); }

@@ -90,8 +90,6 @@ namespace PetPlanner
             if (reservationRow == null)
             {
                 this.contactIDCmbBox.SelectedIndex = -1;
-                this.contactIDCmbBox.SelectedIndex = -1;
-                this.roomIDCmbBox.SelectedIndex = -1;
                 this.roomIDCmbBox.SelectedIndex = -1;
                 this.startDateDtPick.Value = DateTime.Today;
                 this.endDateDtPick.Value = DateTime.Today;
@@ -277,7 +275,6 @@ namespace PetPlanner
                 {
                     this.animalsBindingSource.Filter = "ContactID=-100";
                 }
-                this.animalIDCmbBox.SelectedIndex = -1;
                 this.animalIDCmbBox.SelectedIndex = -1;
             }
             catch (Exception ex)

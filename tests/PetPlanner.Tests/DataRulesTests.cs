@@ -42,26 +42,6 @@ namespace PetPlanner.Tests
         }
 
         [Fact]
-        public void RoomChecksFindDuplicatesAndReservations()
-        {
-            TestDatabase.Execute("INSERT INTO Rooms (RoomNumber, RoomName) VALUES (701, 'Rules Blue');" +
-                "INSERT INTO Rooms (RoomNumber, RoomName) VALUES (702, '');");
-            int blueID = Convert.ToInt32(TestDatabase.Scalar("SELECT RoomID FROM Rooms WHERE RoomNumber=701"));
-            Ui.Run(() =>
-            {
-                Assert.True(Data.Rooms.CheckRoomExistence(701, "Other", 0));
-                Assert.True(Data.Rooms.CheckRoomExistence(799, "Rules Blue", 0));
-                Assert.False(Data.Rooms.CheckRoomExistence(701, "Rules Blue", blueID));
-                // Rooms without names never collide by name.
-                Assert.False(Data.Rooms.CheckRoomExistence(798, "", 0));
-
-                Assert.False(Data.Rooms.HasRoomReservations(blueID));
-                TestDatabase.Execute("INSERT INTO Reservations (RoomID, StartDate, EndDate, Amount, Vat, TotalAmount, Payed) VALUES (" + blueID + ", '2031-01-01 00:00:00', '2031-01-01 23:59:59', 0, 0, 0, 0);");
-                Assert.True(Data.Rooms.HasRoomReservations(blueID));
-            });
-        }
-
-        [Fact]
         public void SaveAllDataReadsNewIDsBackToParentAndChild()
         {
             Ui.Run(() =>

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.Schedule;
+using Janus.Windows.UI.CommandBars;
 using Xunit;
 using Pick = Janus.Windows.CalendarCombo.CalendarCombo;
 
@@ -42,7 +43,8 @@ namespace PetPlanner.Tests
             using (var timer = new Timer { Interval = 50, Enabled = true })
             {
                 timer.Tick += (s, e) => typeof(Ui).GetMethod("AnswerModal", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                Get<Janus.Windows.UI.CommandBars.UICommandManager>(f, "commandManager").PerformClick(key);
+                var manager = Get<UICommandManager>(f, "commandManager");
+                typeof(UICommandManager).GetMethod("OnCommandClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { new CommandEventArgs(manager.Commands.First(c => c.Key == key)) });
             }
         }
 

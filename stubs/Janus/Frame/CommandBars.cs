@@ -105,14 +105,6 @@ namespace Janus.Windows.UI.CommandBars
 
         public event CommandEventHandler CommandClick;
 
-        /// <summary>Clicks the command with this key as its bar button or shortcut does.</summary>
-        public void PerformClick(string key)
-        {
-            UICommand command = Find(key);
-            if (command == null) throw new ArgumentException("No command with key " + key, nameof(key));
-            OnCommandClick(new CommandEventArgs(command));
-        }
-
         protected internal virtual void OnCommandClick(CommandEventArgs e) { CommandClick?.Invoke(this, e); }
 
         internal UICommand Find(string key)

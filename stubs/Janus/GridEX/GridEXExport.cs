@@ -35,19 +35,11 @@ namespace Janus.Windows.GridEX.Export
                 w.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
                 w.WriteStartElement("", "Workbook", SpreadsheetNs);
                 w.WriteAttributeString("xmlns", "ss", null, SpreadsheetNs);
-                w.WriteStartElement("", "Styles", SpreadsheetNs);
-                w.WriteStartElement("", "Style", SpreadsheetNs);
-                w.WriteAttributeString("ss", "ID", SpreadsheetNs, "Header");
-                w.WriteStartElement("", "Font", SpreadsheetNs);
-                w.WriteAttributeString("ss", "Bold", SpreadsheetNs, "1");
-                w.WriteEndElement();
-                w.WriteEndElement();
-                w.WriteEndElement();
                 w.WriteStartElement("", "Worksheet", SpreadsheetNs);
-                w.WriteAttributeString("ss", "Name", SpreadsheetNs, SheetName(GridEX.RootTable == null ? null : GridEX.RootTable.Caption));
+                w.WriteAttributeString("ss", "Name", SpreadsheetNs, GridEX.RootTable == null ? "Sheet1" : GridEX.RootTable.Caption);
                 w.WriteStartElement("", "Table", SpreadsheetNs);
                 w.WriteStartElement("", "Row", SpreadsheetNs);
-                foreach (DataGridViewColumn c in columns) WriteCell(w, "String", c.HeaderText, "Header");
+                foreach (DataGridViewColumn c in columns) WriteCell(w, "String", c.HeaderText);
                 w.WriteEndElement();
                 foreach (DataGridViewRow row in GridEX.ShownRows(grid))
                 {
@@ -62,30 +54,21 @@ namespace Janus.Windows.GridEX.Export
         static void WriteValue(XmlWriter w, object value)
         {
             if (value == null || value is DBNull) { w.WriteElementString("", "Cell", SpreadsheetNs, ""); return; }
-            if (value is DateTime) WriteCell(w, "String", ((DateTime)value).ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture), null);
-            else if (value is bool) WriteCell(w, "String", (bool)value ? "Ναι" : "Όχι", null);
+            if (value is DateTime) WriteCell(w, "String", ((DateTime)value).ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture));
+            else if (value is bool) WriteCell(w, "String", (bool)value ? "Ναι" : "Όχι");
             else if (value is int || value is long || value is short || value is byte || value is decimal || value is double || value is float)
-                WriteCell(w, "Number", Convert.ToString(value, CultureInfo.InvariantCulture), null);
-            else WriteCell(w, "String", Convert.ToString(value), null);
+                WriteCell(w, "Number", Convert.ToString(value, CultureInfo.InvariantCulture));
+            else WriteCell(w, "String", Convert.ToString(value));
         }
 
-        static void WriteCell(XmlWriter w, string type, string text, string style)
+        static void WriteCell(XmlWriter w, string type, string text)
         {
             w.WriteStartElement("", "Cell", SpreadsheetNs);
-            if (style != null) w.WriteAttributeString("ss", "StyleID", SpreadsheetNs, style);
             w.WriteStartElement("", "Data", SpreadsheetNs);
             w.WriteAttributeString("ss", "Type", SpreadsheetNs, type);
             w.WriteString(text);
             w.WriteEndElement();
             w.WriteEndElement();
-        }
-
-        /// <summary>Excel sheet names: at most 31 characters, none of : \ / ? * [ ].</summary>
-        static string SheetName(string caption)
-        {
-            string name = new string((caption ?? "").Where(ch => ":\\/?*[]".IndexOf(ch) < 0).ToArray()).Trim();
-            if (name.Length == 0) name = "Sheet1";
-            return name.Length > 31 ? name.Substring(0, 31) : name;
         }
     }
 }
