@@ -24,9 +24,6 @@ namespace PetPlanner.Tests
             return Convert.ToInt32(Db("SELECT MAX(AnimalID) FROM Animals"));
         }
 
-        // Deferred, so that the dialogs this opens get answered too.
-        static void Answer<T>(Action<T> act) where T : Form { Ui.Answer<T>(f => f.BeginInvoke(new Action(() => act(f)))); }
-
         static GridEX Pick(object form, string field, string filter)
         {
             GridEX grid = Part<GridEX>(form, field);
@@ -78,8 +75,8 @@ namespace PetPlanner.Tests
             TestDatabase.Execute("INSERT INTO AnimalTypes (TypeName) VALUES ('J7'); INSERT INTO Breeds (AnimalTypeID, BreedName) VALUES (last_insert_rowid(), 'J7');");
             Run(form =>
             {
-                Answer<ContactForm>(f => { Set(f, "fullNameTxtBox", "J7 Παπαδόπουλος"); Click(f, "newAnimalBtn"); Click(f, "okBtn"); });
-                Answer<AnimalForm>(f => { Set(f, "animalNameTxtBox", "J7 Ρεξ"); Part<ComboBox>(f, "animalTypeCmbBox").Text = "J7"; Part<ComboBox>(f, "breedCmbBox").Text = "J7"; Click(f, "okBtn"); });
+                Ui.AnswerLater<ContactForm>(f => { Set(f, "fullNameTxtBox", "J7 Παπαδόπουλος"); Click(f, "newAnimalBtn"); Click(f, "okBtn"); });
+                Ui.AnswerLater<AnimalForm>(f => { Set(f, "animalNameTxtBox", "J7 Ρεξ"); Part<ComboBox>(f, "animalTypeCmbBox").Text = "J7"; Part<ComboBox>(f, "breedCmbBox").Text = "J7"; Click(f, "okBtn"); });
                 FormParts.Press(form, "newContactCommand");
                 Assert.Contains("J7 Παπαδόπουλος", FormParts.Shown(form, "contactsGrid", "FullName"));
                 Assert.Equal(1L, Count("Animals NATURAL JOIN Breeds WHERE AnimalName='J7 Ρεξ' AND BreedName='J7' AND ContactID=(SELECT MAX(ContactID) FROM Contacts)"));
@@ -95,7 +92,7 @@ namespace PetPlanner.Tests
                 GridEX grid = Pick(form, "contactsGrid", "J8 Contact");
                 foreach (string way in new[] { "dbl", "editCommand", "editContactCommand" })
                 {
-                    Answer<ContactForm>(f => { Set(f, "phoneTxtBox", way); Click(f, "okBtn"); });
+                    Ui.AnswerLater<ContactForm>(f => { Set(f, "phoneTxtBox", way); Click(f, "okBtn"); });
                     if (way == "dbl") DoubleClick(grid); else FormParts.Press(form, way);
                     Assert.Equal(1L, Count("Contacts WHERE FullName='J8 Contact' AND Phone='" + way + "'"));
                 }
@@ -157,7 +154,7 @@ namespace PetPlanner.Tests
             string saved = "Breeds NATURAL JOIN AnimalTypes WHERE TypeName='J12' AND BreedName='J12'";
             Run(form =>
             {
-                Answer<AnimalTypesBreedsForm>(f =>
+                Ui.AnswerLater<AnimalTypesBreedsForm>(f =>
                 {
                     DataGridView types = AddRow(f, "rootGrid", ""), breeds = AddRow(f, "childGrid", "");
                     Click(f, "okBtn");
@@ -169,7 +166,7 @@ namespace PetPlanner.Tests
                 foreach (string close in new[] { "cancelBtn", "okBtn" })
                 {
                     Assert.Equal(1L, Count(saved) - Count("AnimalTypes WHERE TypeName='K12'"));
-                    Answer<AnimalTypesBreedsForm>(f => { AddRow(f, "rootGrid", "K12"); Pick(f, "animalTypesBreedsGrid", "J12"); Click(f, "deleteBtn"); Click(f, close); });
+                    Ui.AnswerLater<AnimalTypesBreedsForm>(f => { AddRow(f, "rootGrid", "K12"); Pick(f, "animalTypesBreedsGrid", "J12"); Click(f, "deleteBtn"); Click(f, close); });
                     Ui.Answer(DialogResult.Yes);
                     Item(form, "EditAnimalTypesBreeds");
                 }
@@ -185,19 +182,19 @@ namespace PetPlanner.Tests
             Run(form =>
             {
                 Pick(form, "contactsGrid", "J13 Contact");
-                Answer<ContactForm>(f => { Click(f, "editAnimalBtn"); Click(f, "okBtn"); });
-                Answer<AnimalForm>(f => { Set(f, "colorTxtBox", "J13"); Click(f, "okBtn"); });
+                Ui.AnswerLater<ContactForm>(f => { Click(f, "editAnimalBtn"); Click(f, "okBtn"); });
+                Ui.AnswerLater<AnimalForm>(f => { Set(f, "colorTxtBox", "J13"); Click(f, "okBtn"); });
                 FormParts.Press(form, "editCommand");
                 Assert.Equal(1L, Count("Animals WHERE Color='J13'"));
                 bool readOnly = true;
-                Answer<TaskForm>(t =>
+                Ui.AnswerLater<TaskForm>(t =>
                 {
                     Part<MultiColumnCombo>(t, "contactIDCmbBox").Value = Convert.ToInt32(Db("SELECT ContactID FROM Animals WHERE AnimalID=" + animal));
                     Part<MultiColumnCombo>(t, "animalIDCmbBox").Value = animal;
                     Click(t, "editContactBtn"); Click(t, "showAnimalBtn"); t.Close();
                 });
-                Answer<ContactForm>(f => { readOnly &= Part<TextBox>(f, "phoneTxtBox").ReadOnly && !Part<Button>(f, "okBtn").Visible; f.Close(); });
-                Answer<AnimalForm>(f => { readOnly &= Part<TextBox>(f, "colorTxtBox").ReadOnly && !Part<ComboBox>(f, "breedCmbBox").Enabled; f.Close(); });
+                Ui.AnswerLater<ContactForm>(f => { readOnly &= Part<TextBox>(f, "phoneTxtBox").ReadOnly && !Part<Button>(f, "okBtn").Visible; f.Close(); });
+                Ui.AnswerLater<AnimalForm>(f => { readOnly &= Part<TextBox>(f, "colorTxtBox").ReadOnly && !Part<ComboBox>(f, "breedCmbBox").Enabled; f.Close(); });
                 FormParts.Press(form, "newTaskCommand");
                 Assert.True(readOnly);
             });
@@ -209,10 +206,10 @@ namespace PetPlanner.Tests
             TestDatabase.Execute("INSERT INTO Veterinarians (FullName) VALUES ('J14 Vet'); INSERT INTO Animals (AnimalName, VeterinarianID) VALUES ('J14', last_insert_rowid());");
             Run(form =>
             {
-                Answer<VeterinarianForm>(f => { Set(f, "fullNameTxtBox", "J14N"); Click(f, "okBtn"); });
+                Ui.AnswerLater<VeterinarianForm>(f => { Set(f, "fullNameTxtBox", "J14N"); Click(f, "okBtn"); });
                 FormParts.Press(form, "newVeterinarianCommand");
                 GridEX grid = Pick(form, "veterinariansGrid", "J14N");
-                Answer<VeterinarianForm>(f => { Set(f, "phoneTxtBox", "J14"); Click(f, "okBtn"); });
+                Ui.AnswerLater<VeterinarianForm>(f => { Set(f, "phoneTxtBox", "J14"); Click(f, "okBtn"); });
                 DoubleClick(grid);
                 Assert.Equal(1L, Count("Veterinarians WHERE FullName='J14N' AND Phone='J14'"));
                 Ui.Answer(DialogResult.Yes);
@@ -231,7 +228,7 @@ namespace PetPlanner.Tests
             {
                 Item(form, "ContactsWithAnimalsView");
                 ClickChild(Pick(form, "contactsGrid", "J13 Child"));
-                Answer<AnimalForm>(f => { Set(f, "colorTxtBox", "J13 Child"); Click(f, "okBtn"); });
+                Ui.AnswerLater<AnimalForm>(f => { Set(f, "colorTxtBox", "J13 Child"); Click(f, "okBtn"); });
                 FormParts.Press(form, "editCommand");
                 Item(form, "SimpleContactsView");
                 Assert.Equal(1L, Count("Animals WHERE Color='J13 Child'"));
@@ -248,7 +245,7 @@ namespace PetPlanner.Tests
                 Item(form, "VeterinariansWithAnimalsView", "veterinariansExplorerBar");
                 ClickChild(Pick(form, "veterinariansGrid", "J14 Child Vet"));
                 Assert.False(Part<Janus.Windows.Ribbon.ButtonCommand>(form, "deleteCommand").Enabled || Part<Janus.Windows.Ribbon.ButtonCommand>(form, "deleteVeterinarianCommand").Enabled);
-                Answer<AnimalForm>(f => { Set(f, "colorTxtBox", "J14 Child"); Click(f, "okBtn"); });
+                Ui.AnswerLater<AnimalForm>(f => { Set(f, "colorTxtBox", "J14 Child"); Click(f, "okBtn"); });
                 FormParts.Press(form, "editVeterinarianCommand");
                 Assert.Equal(1L, Count("Animals WHERE Color='J14 Child'"));
             }, "veterinariansNavigationPanel");
@@ -262,7 +259,7 @@ namespace PetPlanner.Tests
             {
                 foreach (DialogResult answer in new[] { DialogResult.No, DialogResult.Yes })
                 {
-                    Answer<ContactForm>(f => { Set(f, "fullNameTxtBox", "Rule Twin"); Click(f, "okBtn"); if (f.Visible) Click(f, "cancelBtn"); });
+                    Ui.AnswerLater<ContactForm>(f => { Set(f, "fullNameTxtBox", "Rule Twin"); Click(f, "okBtn"); if (f.Visible) Click(f, "cancelBtn"); });
                     Ui.Answer(answer);
                     FormParts.Press(form, "newContactCommand");
                 }
@@ -280,7 +277,7 @@ namespace PetPlanner.Tests
                 Data.GetAllData();
                 for (SaveMode mode = SaveMode.ReadOnly; mode <= SaveMode.FullSave; mode++)
                 {
-                    Answer<AnimalForm>(f => { Set(f, "colorTxtBox", "" + mode); Click(f, "okBtn"); });
+                    Ui.AnswerLater<AnimalForm>(f => { Set(f, "colorTxtBox", "" + mode); Click(f, "okBtn"); });
                     using (AnimalForm form = new AnimalForm(animal, null) { SaveMode = mode }) form.ShowDialog();
                     DataRow row = Data.DataSet.Animals.FindByAnimalID(animal);
                     Assert.Equal(new[] { "Unchanged ", "Modified TemporarySave", "Unchanged FullSave" }[(int)mode], row.RowState + " " + row["Color"]);

@@ -38,20 +38,9 @@ public class ReservationsTests
         return new[] { a, r, r + 1 };
     }
 
-    // A click inside an answer: its own timer answers the dialogs it opens.
-    static void Nested(Action click)
-    {
-        using (var t = new Timer { Interval = 50 })
-        {
-            t.Tick += (o, e) => typeof(Ui).GetMethod("AnswerModal", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            t.Start();
-            click();
-        }
-    }
-
     static void Ok(Form f)
     {
-        Nested(G<Button>(f, "okBtn").PerformClick);
+        Ui.Nested(G<Button>(f, "okBtn").PerformClick);
         if (f.Visible) f.DialogResult = DialogResult.Cancel;
     }
 
@@ -80,7 +69,7 @@ public class ReservationsTests
     };
 
     // Two new rooms, then edit each room ID given (delete if negative).
-    static Action<Form> Rooms(params int[] ids) => f => Nested(() =>
+    static Action<Form> Rooms(params int[] ids) => f => Ui.Nested(() =>
     {
         var list = G<BindingSource>(f, "roomsBindingSource");
         G<Button>(f, "newRoomBtn").PerformClick();

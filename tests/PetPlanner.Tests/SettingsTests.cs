@@ -28,10 +28,9 @@ public class SettingsTests
         Press(f, "settingsCommand");
     }
 
-    // Outside the answering tick, so the dialog's message boxes get answered.
     static void Fill<T>(MainForm f, string command, string box, string path, string button) where T : Form
     {
-        Answer<T>(d => d.BeginInvoke(new Action(() => { Get<TextBox>(d, box).Text = path; Click(d, button); d.Close(); })));
+        AnswerLater<T>(d => { Get<TextBox>(d, box).Text = path; Click(d, button); d.Close(); });
         if (button == "restoreBtn") Answer(DialogResult.Yes);
         Press(f, command);
     }

@@ -37,15 +37,11 @@ namespace PetPlanner.Tests
             Get<NumericEditBox>(f, "amountTxtBox").Value = 50m;
         }
 
-        // A timer of its own answers its message boxes: Mono's is busy with this answer.
+        // Raises the command as its bar button or shortcut does.
         static void Click(TaskForm f, string key)
         {
-            using (var timer = new Timer { Interval = 50, Enabled = true })
-            {
-                timer.Tick += (s, e) => typeof(Ui).GetMethod("AnswerModal", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                var manager = Get<UICommandManager>(f, "commandManager");
-                typeof(UICommandManager).GetMethod("OnCommandClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { new CommandEventArgs(manager.Commands.First(c => c.Key == key)) });
-            }
+            var manager = Get<UICommandManager>(f, "commandManager");
+            Ui.Nested(() => typeof(UICommandManager).GetMethod("OnCommandClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { new CommandEventArgs(manager.Commands.First(c => c.Key == key)) }));
         }
 
         static void Handle(MainForm form, string handler, params object[] args) { form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args); }

@@ -79,6 +79,22 @@ namespace PetPlanner.Tests
             answers.Enqueue(f => action((T)f));
         }
 
+        /// <summary>As Answer, run after the answering tick, so the dialogs the action opens get answered too.</summary>
+        public static void AnswerLater<T>(Action<T> action) where T : Form
+        {
+            Answer<T>(f => f.BeginInvoke(new Action(() => action(f))));
+        }
+
+        /// <summary>A click inside an answer: a timer of its own (Mono's is busy with this answer) answers the dialogs it opens.</summary>
+        public static void Nested(Action click)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true })
+            {
+                timer.Tick += (s, e) => AnswerModal();
+                click();
+            }
+        }
+
         /// <summary>Lets shown (modeless) forms process their pending messages, then go idle as a message loop does.</summary>
         public static void Pump()
         {

@@ -102,8 +102,7 @@ namespace Janus.Windows.GridEX
             using (var format = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center })
             {
                 Graphics g = e.Graphics;
-                // Mono's printers (not the 96 dpi preview) draw text in points, 100/72 too large.
-                if (g.PageUnit == GraphicsUnit.Display && g.DpiY != 96) { g.PageUnit = GraphicsUnit.Point; g.ScaleTransform(0.72f, 0.72f); }
+                Janus.Windows.Common.Printing.UsePoints(g);
                 float y = area.Top;
                 g.DrawString(DocumentName, titleFont, Brushes.Black, area.Left, y);
                 y += titleFont.GetHeight(g) * 1.5f;
