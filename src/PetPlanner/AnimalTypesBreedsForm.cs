@@ -57,10 +57,10 @@ namespace PetPlanner
         {
             try
             {
+                // Commits the pending edit of the current row to its table before the check.
+                animalTypesBindingSource.EndEdit();
                 if (CheckInputData())
                 {
-                    // Commits the pending edit of the current row to its table before saving.
-                    animalTypesBindingSource.EndEdit();
                     Data.SaveAllData();
                     // DialogResult must be OK before Close, or FormClosing would reject the
                     // changes that were just saved.

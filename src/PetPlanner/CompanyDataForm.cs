@@ -74,13 +74,17 @@ namespace PetPlanner
         {
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
+                Image oldImage = photoPictureBox.Image;
                 photoPictureBox.Image = Image.FromFile(openFileDialog.FileName);
+                if (oldImage != null) oldImage.Dispose();
             }
         }
 
         private void clearPhotoBtn_Click(object sender, EventArgs e)
         {
+            Image oldImage = photoPictureBox.Image;
             photoPictureBox.Image = null;
+            if (oldImage != null) oldImage.Dispose();
         }
 
         private void okBtn_Click(object sender, EventArgs e)

@@ -3,6 +3,7 @@ using System.IO;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using PetPlanner.PetPlannerDataSetTableAdapters;
 using System.ComponentModel;
@@ -578,10 +579,7 @@ namespace PetPlanner
                 {
                     connection.Open();
                     animalsTA.Update(ds.Animals);
-                    // This accepts changes on the whole dataset, not just Animals, so unsaved
-                    // edits in other tables are marked unchanged too and a later save will not
-                    // write them.
-                    ds.AcceptChanges();
+                    ds.Animals.AcceptChanges();
                 }
                 catch (Exception exception)
                 {
@@ -787,7 +785,7 @@ namespace PetPlanner
                 // The in-memory check uses strict comparisons, so a booking that ends exactly when
                 // this one starts does not count as an overlap. The dates are formatted with the
                 // current culture's short date pattern.
-                string filter = "((EndDate>'" + startDate.ToShortDateString() + " " + startDate.ToString("HH:mm:ss") + "' AND EndDate<'" + endDate.ToShortDateString() + " " + endDate.ToString("HH:mm:ss") + "') OR (StartDate<'" + endDate.ToShortDateString() + " " + endDate.ToString("HH:mm:ss") + "' AND StartDate>'" + startDate.ToShortDateString() + " " + startDate.ToString("HH:mm:ss") + "') OR (StartDate<'" + startDate.ToShortDateString() + " " + startDate.ToString("HH:mm:ss") + "' AND EndDate>'" + endDate.ToShortDateString() + " " + endDate.ToString("HH:mm:ss") + "')) AND RoomID=" + roomID.ToString() + " AND ReservationID<>" + reservationID.ToString();
+                string filter = "(StartDate<'" + endDate.ToShortDateString() + " " + endDate.ToString("HH:mm:ss") + "' AND EndDate>'" + startDate.ToShortDateString() + " " + startDate.ToString("HH:mm:ss") + "') AND RoomID=" + roomID.ToString() + " AND ReservationID<>" + reservationID.ToString();
                 // Unsaved rows in the dataset are checked first, so a conflict that is not yet
                 // written to the database is still caught.
                 int recordsCount = Data.DataSet.Reservations.Select(filter).Length;
@@ -815,7 +813,7 @@ namespace PetPlanner
                     // The database check uses inclusive bounds and the #MM/dd/yyyy# literal
                     // format, so touching end points count as a conflict here even though the
                     // in-memory filter above lets them pass.
-                    command.CommandText = "SELECT Count(*) AS Result FROM Reservations WHERE [Reservations.RoomID]=" + roomID.ToString() + " AND ReservationID <> " + reservationID.ToString() + " AND ((StartDate>=#" + startDate.ToString("MM/dd/yyyy HH:mm:ss") + "# AND StartDate<=#" + endDate.ToString("MM/dd/yyyy HH:mm:ss") + "#) OR (EndDate>=#" + startDate.ToString("MM/dd/yyyy HH:mm:ss") + "# AND EndDate<=#" + endDate.ToString("MM/dd/yyyy HH:mm:ss") + "#))";
+                    command.CommandText = "SELECT Count(*) AS Result FROM Reservations WHERE [Reservations.RoomID]=" + roomID.ToString() + " AND ReservationID <> " + reservationID.ToString() + " AND StartDate<=#" + endDate.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "# AND EndDate>=#" + startDate.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
                     command.Connection = connection;
                     reader = command.ExecuteReader();
                     if (reader == null)

@@ -690,6 +690,7 @@ namespace PetPlanner
 						ResetGrids();
 					}
 				}
+				settingsForm.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -751,6 +752,7 @@ namespace PetPlanner
 						this.Close();
 					}
 				}
+				changeDatabaseForm.Dispose();
 			}
 			catch (Exception ex)
 			{

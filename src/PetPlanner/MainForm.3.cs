@@ -408,10 +408,11 @@ namespace PetPlanner
         {
             try
             {
-                // Passing null opens the form for a new contact. The form is not disposed here,
-                // and the commands and status bar are not refreshed afterwards.
+                // Passing null opens the form for a new contact. The commands and status bar are
+                // not refreshed afterwards.
                 ContactForm contactForm = new ContactForm(null); //new
                 contactForm.ShowDialog();
+                contactForm.Dispose();
             }
             catch (Exception generalException)
             {
@@ -533,6 +534,7 @@ namespace PetPlanner
             {
                 AnimalTypesBreedsForm animalTypesBreedsForm = new AnimalTypesBreedsForm();
                 animalTypesBreedsForm.ShowDialog();
+                animalTypesBreedsForm.Dispose();
             }
             catch (Exception generalException)
             {
@@ -551,6 +553,7 @@ namespace PetPlanner
             {
                 RoomsForm roomsForm = new RoomsForm();
                 roomsForm.ShowDialog();
+                roomsForm.Dispose();
                 this.UpdateCommands();
                 this.UpdateStatusBar();
                 // The ribbon tabs are refreshed after the rooms dialog closes, since they can

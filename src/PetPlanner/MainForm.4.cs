@@ -48,6 +48,7 @@ namespace PetPlanner
             }
             catch (Exception ex)
             {
+                e.Cancel = true;
                 MessageBox.Show(Properties.Resources.GeneralExceptionMessage, Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 ExceptionHandler.RecordException(ex);
@@ -179,6 +180,7 @@ namespace PetPlanner
                 // Passing null opens the disposal form for a new record.
                 DisposalForm disposalForm = new DisposalForm(null);
                 disposalForm.ShowDialog();
+                disposalForm.Dispose();
             }
             catch (Exception ex)
             {
@@ -510,6 +512,7 @@ namespace PetPlanner
                         {
                             this.SetDataBindings();
                         }
+                        driversForm.Dispose();
                         break;
                 }
 

@@ -660,7 +660,8 @@ namespace PetPlanner
         private void GetDataFromControls()
         {
             //set startdate - enddate
-            
+            // A form opened with no task (the new-task path) makes it here, on the schedule.
+            if (task == null) schedule.Appointments.Add(task = new ScheduleAppointment(SelectedStartTime, SelectedEndTime));
             DataRowView dataRowView = task.DataRow as DataRowView;
             PetPlannerDataSet.TasksRow tasksRow = dataRowView.Row as PetPlannerDataSet.TasksRow;
             // Start and end go straight onto the row; the remaining fields go through

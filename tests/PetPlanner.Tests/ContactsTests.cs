@@ -163,6 +163,9 @@ namespace PetPlanner.Tests
                 });
                 Ui.Answer(DialogResult.OK);
                 Item(form, "EditAnimalTypesBreeds");
+                // A name emptied in a row still in edit mode is refused too.
+                Ui.AnswerLater<AnimalTypesBreedsForm>(f => { DataGridView types = Part<DataGridView>(Pick(f, "animalTypesBreedsGrid", "J12"), "rootGrid"); types.BeginEdit(true); types.EditingControl.Text = ""; types.EndEdit(); Click(f, "okBtn"); Click(f, "cancelBtn"); });
+                Item(form, "EditAnimalTypesBreeds");
                 foreach (string close in new[] { "cancelBtn", "okBtn" })
                 {
                     Assert.Equal(1L, Count(saved) - Count("AnimalTypes WHERE TypeName='K12'"));

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using Xunit;
 
 namespace PetPlanner.Tests
@@ -38,6 +40,18 @@ namespace PetPlanner.Tests
                 Assert.True(Data.Reservations.IsReservationUniqueOnTimeAndRoom(0, day, day.AddDays(1), roomID + 1000));
                 int ownID = Convert.ToInt32(TestDatabase.Scalar("SELECT ReservationID FROM Reservations WHERE RoomID=" + roomID));
                 Assert.True(Data.Reservations.IsReservationUniqueOnTimeAndRoom(ownID, day, day.AddDays(1), roomID));
+                // An unsaved stay overlaps on the same days, or from the same start to a later end.
+                System.Data.DataRow unsaved = Data.DataSet.Reservations.NewRow();
+                unsaved["RoomID"] = roomID; unsaved["StartDate"] = day.AddDays(20); unsaved["EndDate"] = day.AddDays(22);
+                Data.DataSet.Reservations.Rows.Add(unsaved);
+                Assert.False(Data.Reservations.IsReservationUniqueOnTimeAndRoom(0, day.AddDays(20), day.AddDays(22), roomID));
+                Assert.False(Data.Reservations.IsReservationUniqueOnTimeAndRoom(0, day.AddDays(20), day.AddDays(25), roomID));
+                // A stored stay, checked where dates and times are written with dots.
+                TestDatabase.Execute($"INSERT INTO Reservations (RoomID, StartDate, EndDate, Amount, Vat, TotalAmount, Payed) VALUES ({roomID}, '2031-05-01 00:00:00', '2031-05-10 23:59:59', 0, 0, 0, 0);");
+                CultureInfo before = Data.DataSet.Locale;
+                Thread.CurrentThread.CurrentCulture = Data.DataSet.Locale = new CultureInfo("fi-FI");
+                try { Assert.False(Data.Reservations.IsReservationUniqueOnTimeAndRoom(0, day.AddDays(50), day.AddDays(53), roomID)); }
+                finally { Thread.CurrentThread.CurrentCulture = Data.DataSet.Locale = before; }
             });
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Data;
+using System.Globalization;
 
 using C1.C1Report;
 using Janus.Windows.GridEX;
@@ -548,7 +549,7 @@ namespace PetPlanner.Reporting
 
             //Prepare Reservations
             DataTable reservations = new DataView(PetPlanner.Data.DataSet.Reservations,
-                "Payed=1 AND PaymentDate >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND PaymentDate <= #" + toDate.ToString("MM/dd/yyyy") + "#",
+                "Payed=1 AND PaymentDate >= #" + fromDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# AND PaymentDate <= #" + toDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#",
                 "", DataViewRowState.CurrentRows).ToTable();
             // Rows are added source by source: reservations, then disposals, then tasks. Any other
             // ordering comes from the report definition's grouping and sorting.
@@ -575,7 +576,7 @@ namespace PetPlanner.Reporting
 
             //Prepare Disposals
             DataTable disposals = new DataView(PetPlanner.Data.DataSet.Disposals,
-                "Payed=1 AND PaymentDate >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND PaymentDate <= #" + toDate.ToString("MM/dd/yyyy") + "#",
+                "Payed=1 AND PaymentDate >= #" + fromDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# AND PaymentDate <= #" + toDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#",
                 "", DataViewRowState.CurrentRows).ToTable();
             foreach (DataRow disposal in disposals.Rows)
             {
@@ -595,7 +596,7 @@ namespace PetPlanner.Reporting
 
             //Prepare Tasks
             DataTable tasks = new DataView(Data.DataSet.Tasks,
-                "Payed=1 AND PaymentDate >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND PaymentDate <= #" + toDate.ToString("MM/dd/yyyy") + "#",
+                "Payed=1 AND PaymentDate >= #" + fromDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# AND PaymentDate <= #" + toDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#",
                 "", DataViewRowState.CurrentRows).ToTable();
             foreach (DataRow task in tasks.Rows)
             {
@@ -732,7 +733,7 @@ namespace PetPlanner.Reporting
 
             //Prepare Reservations
             DataTable reservations = new DataView(PetPlanner.Data.DataSet.Reservations,
-                "Payed=0 AND Amount>0 AND StartDate >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND StartDate < #" + toDate.AddDays(1).ToString("MM/dd/yyyy") + "#",
+                "Payed=0 AND Amount>0 AND StartDate >= #" + fromDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# AND StartDate < #" + toDate.AddDays(1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#",
                 "", DataViewRowState.CurrentRows).ToTable();
             foreach (DataRow reservation in reservations.Rows)
             {
@@ -752,7 +753,7 @@ namespace PetPlanner.Reporting
 
             //Prepare Disposals
             DataTable disposals = new DataView(PetPlanner.Data.DataSet.Disposals,
-                "Payed=0 AND Amount>0 AND [Date] >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND [Date] < #" + toDate.AddDays(1).ToString("MM/dd/yyyy") + "#",
+                "Payed=0 AND Amount>0 AND [Date] >= #" + fromDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# AND [Date] < #" + toDate.AddDays(1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#",
                 "", DataViewRowState.CurrentRows).ToTable();
             foreach (DataRow disposal in disposals.Rows)
             {
@@ -772,7 +773,7 @@ namespace PetPlanner.Reporting
 
             //Prepare Tasks
             DataTable tasks = new DataView(Data.DataSet.Tasks,
-                "Payed=0 AND Amount>0 AND StartDate >= #" + fromDate.ToString("MM/dd/yyyy") + "# AND StartDate < #" + toDate.AddDays(1).ToString("MM/dd/yyyy") + "#",
+                "Payed=0 AND Amount>0 AND StartDate >= #" + fromDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# AND StartDate < #" + toDate.AddDays(1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#",
                 "", DataViewRowState.CurrentRows).ToTable();
             foreach (DataRow task in tasks.Rows)
             {
